@@ -1,0 +1,42 @@
+#region Using
+
+using System;
+using Telviro.Common.Components.Messages;
+using Telviro.Ej.EjViewer2.Defs_EjViewer;
+
+#endregion Using
+
+namespace Telviro.Ej.EjViewer2
+{
+	public class CMessage_Question_Common : CMessage_Question
+	{
+		#region Private members
+		private static readonly string sm_sCommonCaption;
+		private static readonly CResouceManager_EjViewer m_oResourceManager;
+		#endregion Private members
+
+		#region Constructor
+
+		static CMessage_Question_Common()
+		{
+			m_oResourceManager = new CResouceManager_EjViewer();
+			sm_sCommonCaption = m_oResourceManager.GetResourceString("IDS_CAP_EJViewerMsg");
+		}
+		
+		/// <summary>
+		/// The argument is a resource key, not message text.
+		/// </summary>
+		public CMessage_Question_Common(string i_sMessage) : base(sm_sCommonCaption, m_oResourceManager.GetResourceString(i_sMessage), null, true)
+		{
+		}
+
+		/// <summary>
+		/// The resource text must have placeholders that fit the parameters, or String.Format
+		/// throws.
+		/// </summary>
+		public CMessage_Question_Common(string i_sMessage, params object[] i_oParams) : base(sm_sCommonCaption, String.Format(m_oResourceManager.GetResourceString(i_sMessage), i_oParams), null, true)
+		{
+		}
+		#endregion Constructor
+	}
+}
