@@ -195,7 +195,7 @@ namespace Telviro.Ej.EjViewer2
 
         private static EJ_VatRateRow GetVatRateRow(CDefs_EjCommon.EVatRate i_eVatRate, dsPrintout.EJ_VatRateDataTable i_dtVatRate)
         {
-            if (i_eVatRate == CDefs_EjCommon.EVatRate.Specific)
+            if (i_eVatRate == CDefs_EjCommon.EVatRate.eError)
             {
                 return null;
             }

@@ -15,9 +15,7 @@ namespace Telviro.Ej.EjViewer2 {
     using Telviro.Ej.EjViewer2.Controls;
     using Telviro.Ej.EjViewer2.Objects;
     using Telviro.Ej.EjViewer2.Objects.Printouts.Sale;
-    using Telviro.Ej.EjViewer2.Objects.Printouts.Signatures;
     using Telviro.Ej.EjViewer2.Forms;
-    using Telviro.Ej.EjViewer2.Misc;
     using Telviro.Ej.EjViewer2.Objects.PeriodReports;
     using Telviro.Ej.EjViewer2.Objects.Printouts.Reports;
     using Telviro.Ej.EjViewer2.Objects.Printouts;
@@ -38,7 +36,6 @@ namespace Telviro.Ej.EjViewer2 {
 
     using X509Certificate = Telviro.Interfaces.Security.Certificates.X509Certificate;
 
-    using Telviro.Ej.EjViewerCommon.Misc.EmbeddedFileZip;
     using Telviro.Ej.EjViewerCommon.Defs_EjCommon;
     using Telviro.Ej.EjViewerCommon;
 
@@ -109,7 +106,7 @@ namespace Telviro.Ej.EjViewer2 {
             m_oExceptionFilter      = i_oExceptionFilter;
             m_oMessageChannel       = i_oMessageChannel;
 
-            Defs_EjCommon.CCResourceManager_EjCommon oRes = new Defs_EjCommon.CCResourceManager_EjCommon();
+            CCResourceManager_EjCommon oRes = new CCResourceManager_EjCommon();
             m_oAppLog = new CApplicationLog(oRes.p_oResourceManager, i_oApplicationLogCore, "EJViewer2", "Logic");
 
             m_lstPrinters = new CPrinterList(i_oUIDEjViewer.p_dsMainDataSet, m_oUIDEjViewer.p_eFormatVersion);
@@ -523,8 +520,8 @@ namespace Telviro.Ej.EjViewer2 {
             }
             
             bool   bChecksumOK;
-            CDefs_EjPrinter.EResultCode eRetCode_Verify = PrinterCmd_VerifyChecksum(m_oPrinterDriver, CDefs_EjCommon.ESHAType.SHA1, i_oPrintout.p_sDES_SHA, sCalculatedSHA, i_oStopEvent, out bChecksumOK);
-            if (eRetCode_Verify != EResultCode.OK) {
+            CDefs_EjPrinter.EResultCode eRetCode_Verify = PrinterCmd_VerifyChecksum(m_oPrinterDriver, CDefs_EjCommon.ESHAType.ePrintout, i_oPrintout.p_sDES_SHA, sCalculatedSHA, i_oStopEvent, out bChecksumOK);
+            if (eRetCode_Verify != EResultCode.eOK) {
                 return new CMessage_Error_Common("IDS_PrinterCommError");
             }
             
@@ -541,7 +538,7 @@ namespace Telviro.Ej.EjViewer2 {
 
             bool bVerifyOK;
             CDefs_EjPrinter.EResultCode eRetCode_Verify = VerifyPrintoutSignPrv(i_oPrintout, i_oStopEvent, out bVerifyOK);
-            if (eRetCode_Verify != EResultCode.OK) {
+            if (eRetCode_Verify != EResultCode.eOK) {
                 return new CMessage_Error_Common("IDS_PrinterCommError");
             }
 
@@ -620,7 +617,7 @@ namespace Telviro.Ej.EjViewer2 {
             bool bChecksumOK;
             int nDayNumber = i_oFileItem.p_nDayNumber;
             CDefs_EjPrinter.EResultCode eRetCode_Verify = PrinterCmd_VerifyDayChecksum(m_oPrinterDriver, nDayNumber, sCalculatedSHA, i_oStopEvent, out bChecksumOK);
-            if (eRetCode_Verify != EResultCode.OK) {
+            if (eRetCode_Verify != EResultCode.eOK) {
                 return new CMessage_Error_Common("IDS_PrinterCommError");
             }
 
@@ -715,11 +712,11 @@ namespace Telviro.Ej.EjViewer2 {
                 return new CMessage_Error_Common("IDS_ChecksumCalculateError");
             }
 
-            eSHA_Type = CDefs_EjCommon.ESHAType.FullCD;
+            eSHA_Type = CDefs_EjCommon.ESHAType.eFullCd;
             
             bool bChecksumOK;
             CDefs_EjPrinter.EResultCode eRetCode_Signature = PrinterCmd_VerifyChecksum(m_oPrinterDriver, eSHA_Type, io_drSignature.Sign, sCalculatedSHA, i_oStopEvent, out bChecksumOK);
-            if (eRetCode_Signature != EResultCode.OK) {
+            if (eRetCode_Signature != EResultCode.eOK) {
                 
                 return new CMessage_Error_Common("IDS_PrinterCommError");
             }
@@ -798,10 +795,10 @@ namespace Telviro.Ej.EjViewer2 {
             bool bChecksumOK;
             string sSign_ToVerify = io_drFile.DataSign_Encrypted;
 
-            CDefs_EjCommon.ESHAType eSHAType = CDefs_EjCommon.ESHAType.FileDataSHA1;
+            CDefs_EjCommon.ESHAType eSHAType = CDefs_EjCommon.ESHAType.eData;
 
             CDefs_EjPrinter.EResultCode eRetCode_Signature = PrinterCmd_VerifyChecksum(i_oPrinterDriver, eSHAType, sSign_ToVerify, sCalculatedSHA, i_oStopEvent, out bChecksumOK);
-            if (eRetCode_Signature != EResultCode.OK) {
+            if (eRetCode_Signature != EResultCode.eOK) {
                 return new CMessage_Error_Common("IDS_PrinterCommError");
             }
 
@@ -852,9 +849,9 @@ namespace Telviro.Ej.EjViewer2 {
             string sSign_ToVerify;
             sSign_ToVerify = io_drFile.IndexSign_Encrypted;
 
-            CDefs_EjCommon.ESHAType eSHAType = CDefs_EjCommon.ESHAType.FileIndexSHA1;
+            CDefs_EjCommon.ESHAType eSHAType = CDefs_EjCommon.ESHAType.eIndexFile;
             CDefs_EjPrinter.EResultCode eRetCode_Signature = PrinterCmd_VerifyChecksum(i_oPrinterDriver, eSHAType, sSign_ToVerify, sCalculatedSHA, i_oStopEvent, out bChecksumOK);
-            if (eRetCode_Signature != EResultCode.OK) {
+            if (eRetCode_Signature != EResultCode.eOK) {
                 return new CMessage_Error_Common("IDS_PrinterCommError");
             }
 
@@ -964,10 +961,10 @@ namespace Telviro.Ej.EjViewer2 {
 
                 eRetCode_Serial = PrinterCmd_GetPrinterSerial(i_oPrinterDriver, i_oStopEvent, out o_sSerial, out o_tmWriteTime);
                 switch (eRetCode_Serial) {
-                    case CDefs_EjPrinter.EResultCode.OK:
+                    case CDefs_EjPrinter.EResultCode.eOK:
                         return null;
 
-                    case CDefs_EjPrinter.EResultCode.PrinterBusy:
+                    case CDefs_EjPrinter.EResultCode.eDecline:
 
                         CMessage_WarningQuestion oMessageQuestion = new CMessage_WarningQuestion_Common("IDS_PrinterRequestFailed_PrinterBusy");
                         EMessageResponse eMessageResponse = m_oMessageChannel.ShowMessage(oMessageQuestion);
@@ -991,10 +988,10 @@ namespace Telviro.Ej.EjViewer2 {
 
                 eRetCode_Model = PrinterCmd_GetPrinterModel(i_oPrinterDriver, i_oStopEvent, out o_sModel);
                 switch (eRetCode_Model) {
-                    case CDefs_EjPrinter.EResultCode.OK:
+                    case CDefs_EjPrinter.EResultCode.eOK:
                         return null;
 
-                    case CDefs_EjPrinter.EResultCode.PrinterBusy:
+                    case CDefs_EjPrinter.EResultCode.eDecline:
 
                         CMessage_WarningQuestion oMessageQuestion = new CMessage_WarningQuestion_Common("IDS_PrinterRequestFailed_PrinterBusy");
                         EMessageResponse eMessageResponse = m_oMessageChannel.ShowMessage(oMessageQuestion);
@@ -1055,7 +1052,7 @@ namespace Telviro.Ej.EjViewer2 {
 
             i_oSerialPortConfig.p_sPortName = io_drSerialPortInfo.Name;
             CDefs_EjPrinter.EResultCode eInitConnectionResult = PrinterCmd_InitConnection(i_oPrinterDriver, i_oSerialPortConfig, i_oStopEvent);
-            if (eInitConnectionResult != EResultCode.OK) {
+            if (eInitConnectionResult != EResultCode.eOK) {
 
                 o_sCodeName = "";
                 o_sCountry = "";
@@ -1073,7 +1070,7 @@ namespace Telviro.Ej.EjViewer2 {
             string sVersionId;
             CDefs_EjPrinter.EResultCode eResultDet = PrinterCmd_PrinterDetection(i_oPrinterDriver, i_oStopEvent,
                                                                                out o_sCodeName, out o_sCountry, out sVersionId, out o_sVersion, out o_sInternalState);
-            if (eResultDet != EResultCode.OK) {
+            if (eResultDet != EResultCode.eOK) {
 
                 o_sSerial = "";
                 o_tmWriteTime = null;
@@ -1184,7 +1181,7 @@ namespace Telviro.Ej.EjViewer2 {
             string sErrorMessage;
             CDefs_EjPrinter.EResponseCode eResponseCode;
             CDefs_EjPrinter.EResultCode eRetCode = i_oPrinterDriver.CloseConnection(out eResponseCode, out sErrorMessage);
-            if (eRetCode == EResultCode.OK) {
+            if (eRetCode == EResultCode.eOK) {
                 io_drSerialPortInfo.IsOpen = false;
             }
         }
@@ -1218,7 +1215,7 @@ namespace Telviro.Ej.EjViewer2 {
                 CPrintoutBase_Sale oPrintout_SaleBase = i_oPrintout as CPrintoutBase_Sale;
                 if (oPrintout_SaleBase == null) {
                     o_bSignOK = false;
-                    return EResultCode.OK;
+                    return EResultCode.eOK;
                 }
 
                 sSign = oPrintout_SaleBase.p_sSign;

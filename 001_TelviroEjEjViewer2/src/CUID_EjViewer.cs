@@ -504,7 +504,7 @@ namespace Telviro.Ej.EjViewer2 {
 			// this AND.
 			string sFilter = string.Format( " {0} AND ( PrintoutTypeId = {1} ) ",
 				i_sFilter,
-				(ulong)CDefs_EjViewer.EPrintoutType.refDayReport );
+				(ulong)CDefs_EjViewer.EPrintoutType.eReport_DAY );
 
 			// Sorting by serial, then day number, is needed because grouping below only compares
 			// each report with the current group.
@@ -678,7 +678,7 @@ namespace Telviro.Ej.EjViewer2 {
 		public CMessage LoadDataAndComputeFullCdSHA1( string i_sLabel, string i_sModel, CDefs_EjCommon.DSetProgressCallBack i_delProgressCallback,
 			out string o_sSHA1, out bool o_bOK ) {
 			// Zawsze jest filtr Label, dlatego te dwa nie będą nulem.
-			string sFilter = string.Format( " Label = '{0}' AND Model = '{1}' AND PrintoutTypeId = {2} ", i_sLabel, i_sModel, (ulong)CDefs_EjViewer.EPrintoutType.refDayReport );
+			string sFilter = string.Format( " Label = '{0}' AND Model = '{1}' AND PrintoutTypeId = {2} ", i_sLabel, i_sModel, (ulong)CDefs_EjViewer.EPrintoutType.eReport_DAY );
 			dsPrintout.EJ_PrintoutDataTable dtPrintout = m_dsMainDataSet.EJ_Printout;
 			dsPrintout.EJ_PrintoutRow[] oPrintoutRows = dtPrintout.Select( sFilter ) as dsPrintout.EJ_PrintoutRow[];
 			if( (oPrintoutRows == null) || (oPrintoutRows.Length == 0) ) {
@@ -775,7 +775,7 @@ namespace Telviro.Ej.EjViewer2 {
 		#region PRIVATE METHODS
 
 		private static dsPrintout.EJ_StatsRow FindStatsRow( DataTable i_dtStats, CDefs_EjViewer.EPrintoutType i_ePrintoutType ) {
-			if( i_ePrintoutType == CDefs_EjViewer.EPrintoutType.refUnknown )
+			if( i_ePrintoutType == CDefs_EjViewer.EPrintoutType.eNONE )
 				return null;
 
 			string sFilter = string.Format( "PrintoutTypeId = {0}", (ulong) i_ePrintoutType );

@@ -9,7 +9,6 @@ using Telviro.Ej.EjViewer2.Controls;
 using Telviro.Ej.EjViewer2.Objects;
 using Telviro.Ej.EjViewer2.Objects.Printouts;
 using Telviro.Ej.EjViewer2.Objects.Printouts.Reports;
-using Telviro.Ej.EjViewer2.Objects.UID;
 using Telviro.Ej.EjViewerCommon.Defs_EjCommon;
 using Telviro.Ej.EjViewer2.Defs_EjViewer;
 using Telviro.Interfaces.Common.Components.Messages;

@@ -53,7 +53,7 @@ namespace Telviro.Ej.EjViewer2.Forms
             m_grdHistory.SetColumnStyle("Status", "IDS_LABEL_HistoryGrid__ColumnName_Status_Text", "", 60, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.String, "EJ_History", "Status");
             // The Sales column is added only for the E870_PL04 format version. For any other
             // version the grid has no Sales column, and Label follows Status directly.
-            if (this.m_oUIDEjViewer.p_eFormatVersion == CCommon.EFormatVersion.E870_PL04)
+            if (this.m_oUIDEjViewer.p_eFormatVersion == Defs_EjViewer.CDefs_EjViewer.EFormatVersion.eOld)
                 m_grdHistory.SetColumnStyle("Sales", "IDS_LABEL_HistoryGrid__ColumnName_Sales_Text", "", 100, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.String, "EJ_History", "Sales");            
             m_grdHistory.SetColumnStyle("Label", "IDS_LABEL_HistoryGrid__ColumnName_Label_Text", "", 180, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.String, "EJ_History", "Label");
             // This runs once every column style above has been registered.

@@ -22,7 +22,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 		private readonly string m_sNip;
 		private readonly DateTime m_tmDateTime;
 		private readonly string m_sSerial;
-		private readonly Objects.dsPrintout m_dsMainDataSet;
+		private readonly dsPrintout m_dsMainDataSet;
 		private readonly Objects.CCDInfoList m_lstCdInfo;
 		private readonly Objects.CPrinterList m_lstPrinters;
 
@@ -44,7 +44,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 			string i_sNip,
 			DateTime i_tmDateTime,
 			string i_sSerial,
-			Objects.dsPrintout io_dsMainDataSet, 
+			dsPrintout io_dsMainDataSet, 
 			Objects.CCDInfoList i_lstCDInfo,
 			Objects.CPrinterList i_lstPrinters,
 			XmlNodeList i_lstNodes,
@@ -205,7 +205,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 			string i_sHistoryPath,
 			Objects.CCDInfoList i_lstCDInfo, 
 			Objects.CPrinterList io_lstPrinters,
-			Objects.dsPrintout io_dsMainDataSet,
+			dsPrintout io_dsMainDataSet,
 			CApplicationLog i_oAppLog)
 		{
 			#region Check for file existence

@@ -255,7 +255,7 @@ namespace Telviro.Ej.EjViewer2.Objects
    
             // Only the old format carries a sales attribute; newer files leave sales at zero.
             decimal nSales = 0;
-            if (i_oParent.p_eFormatVersion == CDefs_EjCommon.EFormatVersion.OldFormat)
+            if (i_oParent.p_eFormatVersion == Defs_EjViewer.CDefs_EjViewer.EFormatVersion.eOld)
             {
                 bRes = oCurrentNode.GetAttribute_Decimal("sales", out nSales);
                 if (!bRes)

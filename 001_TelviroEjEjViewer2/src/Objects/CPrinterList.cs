@@ -284,7 +284,7 @@ namespace Telviro.Ej.EjViewer2.Objects
       // Plik .XML: ExtraData (Dane na temat stawek VAT):
       CVatRateList oVatRateList = null;
       // VAT rates are required only for EJ3 and stay null for other versions.
-      if (m_eFormatVersion == CDefs_EjViewer.EFormatVersion.EJ3)
+      if (m_eFormatVersion == CDefs_EjViewer.EFormatVersion.eNew)
       {
         string sVatRates;
         // The second name is accepted when the first is absent; the end date and time below use
@@ -326,7 +326,7 @@ namespace Telviro.Ej.EjViewer2.Objects
       var sIndexSign = "index.sign";
       // EJ3 stores the signatures under different attribute names, which must match the format
       // version.
-      if (m_eFormatVersion == CDefs_EjViewer.EFormatVersion.EJ3)
+      if (m_eFormatVersion == CDefs_EjViewer.EFormatVersion.eNew)
       {
         sDataSign = "data.sign-en";
         sIndexSign = "index.sign-en";

@@ -56,7 +56,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 				if (this.m_dictPrintouts.ContainsKey(ePrintoutType) == false)
 				{
 					//Add type to the dictionary
-					if (ePrintoutType != CDefs_EjViewer.EPrintoutType.UnrecognizedPrintout)
+					if (ePrintoutType != CDefs_EjViewer.EPrintoutType.eNONE)
 					{
 						this.m_dictPrintouts.Add(ePrintoutType, i_bFull);
 					}
@@ -125,7 +125,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 			foreach (KeyValuePair<CDefs_EjViewer.EPrintoutType, bool> kvp in this.m_dictPrintouts)
 			{
 				//not recognized printout type can't be used for filtering
-				if (kvp.Value && kvp.Key != CDefs_EjViewer.EPrintoutType.UnrecognizedPrintout)
+				if (kvp.Value && kvp.Key != CDefs_EjViewer.EPrintoutType.eNONE)
 				{
 					lstTypes.Add(((int)kvp.Key).ToString());
 				}

@@ -1,6 +1,6 @@
 using System;
 
-using dsPrintout = Telviro.Ej.EjViewer2.Database.dsPrintout;
+using dsPrintout = Telviro.Ej.EjViewer2.dsPrintout;
 
 namespace Telviro.Ej.EjViewer2.Objects
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Telviro.Common.Components.Messages;
 using Telviro.Ej.EjViewer2.Defs_EjViewer;
 using Telviro.Ej.EjViewer2.Objects.Printouts;
-using Telviro.Ej.EjViewer2.Objects.Printouts.Message;
 using Telviro.Ej.EjViewer2.Objects.Printouts.Reports;
 
 

@@ -119,7 +119,7 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 			}
 		}
 
-		protected override void WriteGranVatRateReportData(Objects.CReportWriter i_oReportWriter)
+		protected override void WriteGranVatRateReportData(CReportWriter i_oReportWriter)
 		{
 			i_oReportWriter.WriteGranVatSummaryHeader();
 			// Only VAT rates in the bOK state are shown in the grand-VAT section.
@@ -178,7 +178,7 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 			//Write data
 			io_oReportWriter.WriteVatRateReportData(sResourceID, i_oReportData.p_oVatRate.p_eVatRate, nValue);
 		}
-		private void WriteGranVatSummary(Objects.CReportWriter io_oReportWriter)
+		private void WriteGranVatSummary(CReportWriter io_oReportWriter)
 		{
 			io_oReportWriter.WriteGranVatSummary(m_nGranTotal);
 			io_oReportWriter.WriteSeparator_Normal();

@@ -492,7 +492,7 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts {
 			string sShaCode = "cs_po.sha";
 
 			// The eNXP format keeps the hash under the node name with "-e" appended.
-			if (i_eFormatVersion == Telviro.Ej.EjViewer2.Defs_EjViewer.CDefs_EjViewer.EFormatVersion.eNXP)
+			if (i_eFormatVersion == Telviro.Ej.EjViewer2.Defs_EjViewer.CDefs_EjViewer.EFormatVersion.eNew)
 				sShaCode += "-e";
 
 			bValidFieldName = i_oXmlNode.GetChildNodeValue_EncryptedString(out o_sDES_SHACode, sShaCode);

@@ -39,7 +39,7 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.Printout {
     /// <summary>
     /// Checks a receipt number against the printer, sent under the verify parameter "RcptNr".
     /// </summary>
-    public class CProMsgVerifyRcptNr_Req : Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.CProMsgBaseVerify_Int_Req {
+    public class CProMsgVerifyRcptNr_Req : Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.Printout.CProMsgBaseVerify_Int_Req {
         public CProMsgVerifyRcptNr_Req(int i_nRcptNr) : base("RcptNr", i_nRcptNr) {
         }
 
@@ -51,7 +51,7 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.Printout {
     /// <summary>
     /// Checks a VAT amount against the printer, sent under the verify parameter "Vat".
     /// </summary>
-    public class CProMsgVerifyVat_Req : Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.CProMsgBaseVerify_Decimal_Req {
+    public class CProMsgVerifyVat_Req : Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.Printout.CProMsgBaseVerify_Decimal_Req {
         public CProMsgVerifyVat_Req(decimal i_dVatValue) : base("Vat", i_dVatValue) {
         }
 

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 
-using dsPrintout = Telviro.Ej.EjViewer2.Database.dsPrintout;
+using dsPrintout = Telviro.Ej.EjViewer2.dsPrintout;
 
 using Telviro.Interfaces.Common.Base.Utils;
 

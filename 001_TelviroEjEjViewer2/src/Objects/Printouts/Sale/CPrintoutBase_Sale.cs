@@ -96,7 +96,7 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts.Sale {
 			string sTotShaCode = "tot";
 			// The node name for totals depends on the format: "tot" in general, and "tra.tot.v" in
 			// eNXP.
-			if (i_oParentFile.p_eFormatVersion == def_CDefs.EFormatVersion.eNXP)
+			if (i_oParentFile.p_eFormatVersion == def_CDefs.EFormatVersion.eNew)
 				sTotShaCode = "tra.tot.v";
 
 			bValidFieldName = oRecptNode.GetChildNodeValue_String(out o_sTotals, sTotShaCode);
