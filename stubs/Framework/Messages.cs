@@ -9,6 +9,9 @@ using Telviro.Common.Components.Messages;
 using Telviro.Interfaces.Common.Base.Utils;
 using Telviro.Interfaces.Common.Components.Messages;
 
+// The tests read a recorded message's text.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("EjViewer2.Tests")]
+
 namespace Telviro.Common.Components.Messages
 {
     /// <summary>

@@ -1,0 +1,155 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+
+using Telviro.Common.CommonControls.Controls;
+using Telviro.Ej.EjViewer2.Controls;
+using Telviro.Ej.EjViewer2.Forms;
+
+using Xunit;
+
+namespace Telviro.Ej.EjViewer2.Tests
+{
+    /// <summary>
+    /// J1 load a medium, J2 browse, J3 view a printout, J4 show all, J19 Escape.
+    /// </summary>
+    public class CLoadAndBrowseTests
+    {
+        internal static TreeView Tree(CMainWnd i_oWnd)
+        {
+            return CViewerSession.Field<CCDContentTreeView>(i_oWnd, "m_oCdContent");
+        }
+
+        internal static string Preview(CViewerSession i_oSession)
+        {
+            return i_oSession.Ui(() => CViewerSession.Field<RichTextBox>(i_oSession.p_oMainWnd, "m_txtPrintoutsView").Text);
+        }
+
+        /// <summary>Selects a tree node as a click does and waits for its data.</summary>
+        internal static void Select(CViewerSession i_oSession, TreeNode i_oNode)
+        {
+            i_oSession.Ui(() => Tree(i_oSession.p_oMainWnd).SelectedNode = i_oNode);
+            i_oSession.WaitIdle(i_oSession.p_oMainWnd);
+        }
+
+        internal static TreeNode Day(CViewerSession i_oSession, int i_nIndex)
+        {
+            return i_oSession.Ui(() => Tree(i_oSession.p_oMainWnd).Nodes[0].Nodes[i_nIndex]);
+        }
+
+        /// <summary>The rows the printout grid shows, as (column → text) of one column.</summary>
+        internal static string[] GridColumn(CViewerSession i_oSession, string i_sColumn)
+        {
+            return i_oSession.Ui(() =>
+            {
+                CDataGrid oGrid = CViewerSession.Field<CPrintoutGrid>(i_oSession.p_oMainWnd, "m_grdPrintouts");
+                CurrencyManager oManager = (CurrencyManager)oGrid.BindingContext[oGrid.DataSource, oGrid.DataMember];
+                return oManager.List.Cast<System.Data.DataRowView>().Select(r => r[i_sColumn].ToString()).ToArray();
+            });
+        }
+
+        internal static void SelectRow(CViewerSession i_oSession, int i_nRow)
+        {
+            i_oSession.Ui(() => CViewerSession.Field<CPrintoutGrid>(i_oSession.p_oMainWnd, "m_grdPrintouts").CurrentRowIndex = i_nRow);
+        }
+
+        [Fact]
+        public void LoadsTheMediumAndBrowsesADay()
+        {
+            string sMedium = CMedium.Make();
+            using (CViewerSession oSession = new CViewerSession(sMedium))
+            {
+                Assert.Empty(oSession.m_oChannel.p_sarrTexts);
+                TreeView oTree = Tree(oSession.p_oMainWnd);
+                Assert.Equal(1, oSession.Ui(() => oTree.Nodes.Count));
+                Assert.StartsWith("ABC12345678", oSession.Ui(() => oTree.Nodes[0].Text));
+                Assert.Equal(3, oSession.Ui(() => oTree.Nodes[0].Nodes.Count));
+
+                // J2: the second day holds its opening printout, three receipts, an invoice and its day report.
+                Select(oSession, Day(oSession, 1));
+                Assert.Equal(new[] { "6", "7", "8", "9", "10", "11" }, GridColumn(oSession, "PrintoutId"));
+
+                // J3: a row shows its printout text.
+                SelectRow(oSession, 4);
+                System.Threading.Thread.Sleep(2000); System.Console.Error.WriteLine("DEBUGPREVIEW[" + Preview(oSession) + "]" + oSession.Ui(() => { var g = CViewerSession.Field<CPrintoutGrid>(oSession.p_oMainWnd, "m_grdPrintouts"); var m = CViewerSession.Field<CurrencyManager>(g, "m_oManager"); var m2 = (CurrencyManager)g.BindingContext[g.DataSource, g.DataMember]; return g.CurrentRowIndex + " " + (m == null ? "null" : m.Position + "/" + m.Count) + " " + m2.Position + "/" + m2.Count + " same=" + (m == m2); }));
+                CViewerSession.WaitUntil(() => Preview(oSession).Contains("FAKTURA"));
+                Assert.DoesNotContain("PARAGON FISKALNY", Preview(oSession));
+
+                // J4: all printouts of the day.
+                oSession.Ui(() => CViewerSession.Field<CheckBox>(oSession.p_oMainWnd, "m_chkShowAllPrinouts").Checked = true);
+                CViewerSession.WaitUntil(() => Preview(oSession).Contains("PARAGON FISKALNY") && Preview(oSession).Contains("FAKTURA"));
+
+                // J19: Escape closes the main window and the program ends.
+                oSession.PressKey(oSession.p_oMainWnd, Keys.Escape);
+                Assert.Equal(0, oSession.WaitExit());
+            }
+        }
+
+        [Fact]
+        public void SelectingThePrinterListsAllItsPrintouts()
+        {
+            using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
+            {
+                Select(oSession, oSession.Ui(() => Tree(oSession.p_oMainWnd).Nodes[0]));
+                Assert.Equal(15, GridColumn(oSession, "PrintoutId").Length);
+            }
+        }
+
+        [Fact]
+        public void OldFormatLoadsWithCompatibilityVersion1()
+        {
+            using (CViewerSession oSession = new CViewerSession(CMedium.Make("--format old"), 1))
+            {
+                Assert.Empty(oSession.m_oChannel.p_sarrTexts);
+                Select(oSession, Day(oSession, 0));
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, GridColumn(oSession, "PrintoutId"));
+            }
+        }
+
+        [Fact]
+        public void AnInvalidCompatibilityVersionStopsTheStart()
+        {
+            using (CViewerSession oSession = new CViewerSession(CMedium.Make(), 7))
+            {
+                Assert.NotEqual(0, oSession.WaitExit());
+                Assert.Null(oSession.p_oMainWnd);
+            }
+        }
+
+        [Fact]
+        public void APathThatDoesNotExistShowsFileNotFoundAndCloses()
+        {
+            string sPath = Path.Combine(Path.GetTempPath(), "no-such-medium");
+            using (CViewerSession oSession = new CViewerSession(sPath))
+            {
+                Assert.Equal(0, oSession.WaitExit());
+                Assert.Contains(sPath, oSession.WaitMessage());
+                Assert.StartsWith(CViewerSession.Text("IDS_CAP_ERROR_FILENOTFOUND").Split('{')[0], oSession.WaitMessage());
+            }
+        }
+
+        [Theory]
+        [InlineData("metryka.txt")]
+        [InlineData("index.xml")]
+        public void AMediumWithoutItsFileShowsFileNotFound(string i_sFile)
+        {
+            string sMedium = CMedium.Make();
+            File.Delete(Path.Combine(sMedium, i_sFile));
+            using (CViewerSession oSession = new CViewerSession(sMedium))
+            {
+                Assert.Contains(i_sFile, oSession.WaitMessage());
+            }
+        }
+
+        [Fact]
+        public void ABrokenIndexShowsWrongDataFormat()
+        {
+            string sMedium = CMedium.Make();
+            File.WriteAllText(Path.Combine(sMedium, "index.xml"), "<index><FileItem");
+            using (CViewerSession oSession = new CViewerSession(sMedium))
+            {
+                Assert.Equal(CViewerSession.Text("IDS_Error_WrongDataFormat", "index.xml"), oSession.WaitMessage());
+            }
+        }
+    }
+}
