@@ -7,7 +7,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
+using Telviro.Common.Base.Utils;
 using Telviro.Common.CommonControls.Base;
+using Telviro.Interfaces.Common.Base.Utils;
 using Telviro.Interfaces.Common.Components.Messages;
 
 namespace Telviro.Common.CommonControls.Base
@@ -389,8 +391,9 @@ namespace Telviro.Common.CommonControls.Controls
         {
             if (i_bDisposing)
             {
-                m_dvView = null;
-                HookCurrencyManager();
+                SetView(null);
+                if (m_dvListened != null)
+                    m_dvListened.ListChanged -= OnViewListChanged;
             }
 
             base.Dispose(i_bDisposing);
@@ -398,8 +401,23 @@ namespace Telviro.Common.CommonControls.Controls
         #endregion
 
         #region Private
+        /// <summary>
+        /// Mono's grid, on a reset of its list (RowFilter, Sort), moves to the new current row
+        /// before it rebuilds its rows: from an empty list that fails, the view swallows the error,
+        /// and the grid stays without rows and the position at -1. So the view is listened to
+        /// before its currency manager exists (and for good), and the grid rebinds on a reset.
+        /// </summary>
         private void SetView(DataView i_dvView)
         {
+            if (i_dvView != null && i_dvView != m_dvListened)
+            {
+                if (m_dvListened != null)
+                    m_dvListened.ListChanged -= OnViewListChanged;
+
+                m_dvListened = i_dvView;
+                m_dvListened.ListChanged += OnViewListChanged;
+            }
+
             m_dvView = i_dvView;
             ApplyViewPolicy();
             SetDataBinding(i_dvView, "");
@@ -445,6 +463,15 @@ namespace Telviro.Common.CommonControls.Controls
                 m_oManager.CurrentChanged += OnManagerCurrentChanged;
         }
 
+        private void OnViewListChanged(object i_oSender, ListChangedEventArgs i_oArgs)
+        {
+            if (i_oArgs.ListChangedType != ListChangedType.Reset || DataSource != i_oSender)
+                return;
+
+            SetDataBinding(null, "");
+            SetDataBinding(i_oSender, "");
+        }
+
         private void OnManagerCurrentChanged(object i_oSender, EventArgs i_oArgs)
         {
             EventHandler delHandler = p_delCurrentPositionChanged;
@@ -463,7 +490,7 @@ namespace Telviro.Common.CommonControls.Controls
 
             oDef.m_sTable = i_sTableCode;
             oDef.m_sMappingName = i_sMappingName;
-            oDef.m_sHeaderText = i_sHeaderText;
+            oDef.m_sHeaderText = sm_oResources.p_oResourceManager.GetString(i_sHeaderText) ?? i_sHeaderText;
             oDef.m_sNullText = i_sNullText;
             oDef.m_nWidth = i_nWidth;
             oDef.m_bReadOnly = i_bReadOnly;
@@ -496,11 +523,15 @@ namespace Telviro.Common.CommonControls.Controls
 
         private IMessageChannel m_oMessageChannel;
         private DataView m_dvView;
+        private DataView m_dvListened;
         private CurrencyManager m_oManager;
         private bool m_bAllowDelete;
         private bool m_bBrowser;
 
         private readonly List<CColumnDef> m_lstColumns = new List<CColumnDef>();
+
+        // A header text that is a key of a registered resource set is shown translated.
+        private static readonly CResourceManagerEx sm_oResources = new CResourceManagerEx(typeof(CDataGrid).FullName, typeof(CDataGrid).Assembly, ENoMessageAction.NMA_NoMessage) { p_bCascadeResource = true };
         #endregion
     }
 }

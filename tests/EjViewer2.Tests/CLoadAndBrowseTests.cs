@@ -71,7 +71,6 @@ namespace Telviro.Ej.EjViewer2.Tests
 
                 // J3: a row shows its printout text.
                 SelectRow(oSession, 4);
-                System.Threading.Thread.Sleep(2000); System.Console.Error.WriteLine("DEBUGPREVIEW[" + Preview(oSession) + "]" + oSession.Ui(() => { var g = CViewerSession.Field<CPrintoutGrid>(oSession.p_oMainWnd, "m_grdPrintouts"); var m = CViewerSession.Field<CurrencyManager>(g, "m_oManager"); var m2 = (CurrencyManager)g.BindingContext[g.DataSource, g.DataMember]; return g.CurrentRowIndex + " " + (m == null ? "null" : m.Position + "/" + m.Count) + " " + m2.Position + "/" + m2.Count + " same=" + (m == m2); }));
                 CViewerSession.WaitUntil(() => Preview(oSession).Contains("FAKTURA"));
                 Assert.DoesNotContain("PARAGON FISKALNY", Preview(oSession));
 
