@@ -443,6 +443,7 @@ namespace Telviro.Ej.EjViewer2 {
 
                 o_lstReportData.Add(oReportWriter.p_nCharsPerLine, oReportWriter.ToString());
                 o_lstReportData.Add(lstReportPrintouts);
+                oReportWriter = new CReportWriter(nCharsPerLine);
 
                 sLastCurrency = sCurrency;
                 sLastSerial = sSerial;

@@ -181,6 +181,8 @@ namespace Telviro.Ej.EjViewer2.Objects
         //---------------------------------------------------------------------------
         private void OnPrintPage(object i_oSender, PrintPageEventArgs i_oArgs)
         {
+            // Mono's print surface takes a unit as a point, not as the 1/100 inch of the bounds.
+            if (Type.GetType("Mono.Runtime") != null) i_oArgs.Graphics.ScaleTransform(0.72F, 0.72F);
             // Emits an empty page and only moves the page counter on.
             if (m_bNewPageRequired)
             {
