@@ -372,7 +372,7 @@ namespace Telviro.Ej.EjViewer2
             CBrinemexDictionary<string, CBrinemexDictionary<int, List<int>>> oPrintoutIdDictionary;
             oPrintoutIdDictionary = new CBrinemexDictionary<string, CBrinemexDictionary<int, List<int>>>(10);
             string sArticleName = m_oSearchData_Temp.m_sArticleName;
-            if (m_eFormatVersion == CDefs_EjViewer.EFormatVersion.eOld)
+            if (m_eFormatVersion == CDefs_EjViewer.EFormatVersion.eOld && sArticleName != null)
             {
                 // Old-format journals store article names encoded, so the search text is encoded
                 // the same way before it is compared.

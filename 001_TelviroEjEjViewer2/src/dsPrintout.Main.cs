@@ -183,6 +183,8 @@ namespace Telviro.Ej.EjViewer2
             this.tableEJ_File.CurrentCDColumn.Expression = "parent(FK_EJ_CDInfo_EJ_File).CurrentCD";
             // The search matches sale items to the selected printers by model.
             this.tableEJ_SaleItem.ModelColumn.Expression = "parent(FK_EJ_Printout_EJ_SaleItem).Model";
+            // The search reads a printout's total through its sale items.
+            this.tableEJ_SaleItem.TotalColumn.Expression = "parent(FK_EJ_Printout_EJ_SaleItem).Total";
             // Display texts of the port list and of the grids of CCDLoaderForm.
             this.tableEJ_SerialPortInfo.DescriptionColumn.Expression = "Name + IIF(IsOpen, ' (zajęty)', '')";
             this.tableEJ_CDInfo.StatusColumn.Expression = "IIF(Loaded, 'wczytany', 'niewczytany')";

@@ -274,6 +274,7 @@ namespace Telviro.Ej.EjViewer2.Controls
 
                 if (cChar == m_cDecimalSeparator)
                 {
+                    bNonZeroFound = true;
                     break;
                 }
 
@@ -293,7 +294,7 @@ namespace Telviro.Ej.EjViewer2.Controls
             }
 
             // When the zeros run straight into "0.", one zero is kept before the separator.
-            if (i_sInputText.IndexOf(sStartString) == nZerosCount)
+            if (i_sInputText.IndexOf(sStartString) == nZerosCount - 1)
             {
                 nZerosCount--;
             }
