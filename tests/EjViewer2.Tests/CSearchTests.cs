@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -136,7 +135,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         [Theory]
         [InlineData("name=Mleko 2% 1l", new[] { 3, 8, 9, 14 })]
         [InlineData("vat=E", new[] { 10 })]
-        public void J7_OldFormatSearchesTheEncodedNames(string i_sCriteria, int[] i_narrIds)
+        public void J7_OldFormatSearchesByEncodedNameAndVatRate(string i_sCriteria, int[] i_narrIds)
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make("--format old"), 1))
             {

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Drawing;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -85,14 +84,13 @@ namespace Telviro.Ej.EjViewer2.Tests
         private static void ClickHeader(CViewerSession i_oSession, string i_sColumn)
         {
             CPrintoutGrid oGrid = CViewerSession.Field<CPrintoutGrid>(i_oSession.p_oMainWnd, "m_grdPrintouts");
+            int nColumn = Array.IndexOf(Columns(i_oSession, oGrid, "EJ_Printout"), i_sColumn);
             i_oSession.Ui(() =>
             {
-                string[] sarrColumns = oGrid.TableStyles["EJ_Printout"].GridColumnStyles.Cast<DataGridColumnStyle>().Select(c => c.MappingName).ToArray();
-                Rectangle oCell = oGrid.GetCellBounds(0, Array.IndexOf(sarrColumns, i_sColumn));
+                Rectangle oCell = oGrid.GetCellBounds(0, nColumn);
                 MouseEventArgs oArgs = new MouseEventArgs(MouseButtons.Left, 1, oCell.X + 5, oCell.Y - 5, 0);
                 typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(oGrid, new object[] { oArgs });
             });
-            i_oSession.Ui(() => Application.DoEvents());
         }
 
         /// <summary>
