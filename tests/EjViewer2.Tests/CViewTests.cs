@@ -246,7 +246,9 @@ namespace Telviro.Ej.EjViewer2.Tests
                     string sText = oSession.Ui(() => CViewerSession.Field<RichTextBox>(oDialog.m_oForm, "m_txtCdInfo").Text);
                     Assert.Contains("etykieta: EK20240306-0001", sText);
                     Assert.Contains("model: DELTA MAX E", sText);
-                    oDialog.CloseOk();
+                    // J19: Escape closes a dialog.
+                    oSession.PressKey(oDialog.m_oForm, Keys.Escape);
+                    WaitClosed(oSession, oDialog.m_oForm);
                 }
             }
         }
