@@ -24,8 +24,6 @@ namespace Telviro.Ej.EjViewer2.Tests
     /// </summary>
     public class CPrintAndReportTests : IDisposable
     {
-        private static readonly string sm_sPort = Environment.GetEnvironmentVariable("PRINTER_PORT") ?? "/dev/ttyS9";
-        private static readonly string sm_sRun = Path.Combine(Path.GetTempPath(), "ej-tests-print-" + Process.GetCurrentProcess().Id);
         private static readonly string sm_sPdfOut = Environment.GetEnvironmentVariable("PDF_OUT") ?? "/var/spool/cups-pdf/ej";
         private static readonly Encoding sm_oMediumEncoding = Encoding.GetEncoding("iso-8859-2");
 
@@ -33,8 +31,6 @@ namespace Telviro.Ej.EjViewer2.Tests
         private static string Run(string i_sFile, string i_sArgs, out int o_nExitCode)
         {
             ProcessStartInfo oInfo = new ProcessStartInfo(i_sFile, i_sArgs) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
-            oInfo.EnvironmentVariables["PRINTER_RUN"] = sm_sRun;
-            oInfo.EnvironmentVariables["PRINTER_PORT"] = sm_sPort;
             using (Process oProcess = Process.Start(oInfo))
             {
                 string sOut = oProcess.StandardOutput.ReadToEnd();
@@ -45,12 +41,10 @@ namespace Telviro.Ej.EjViewer2.Tests
             }
         }
 
-        /// <summary>Starts the printer stand-in on a medium (stubs/printer-up.sh), or "stop"s it.</summary>
+        /// <summary>Starts the printer stand-in on a medium, or "stop"s it.</summary>
         private static void PrinterUp(string i_sMedium)
         {
-            int nExitCode;
-            Run("bash", "\"" + Path.Combine(CMedium.p_sRepoRoot, "stubs", "printer-up.sh") + "\" \"" + i_sMedium + "\"", out nExitCode);
-            Assert.Equal(0, nExitCode);
+            CPrinterTests.PrinterUp("\"" + i_sMedium + "\"");
         }
 
         private static void ClickIn(Control i_oOwner, string i_sButton)
@@ -68,7 +62,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         private static CPrinterControl Connect(CViewerSession i_oSession, Form i_oForm)
         {
             CPrinterControl oPrinter = CViewerSession.Field<CPrinterControl>(i_oForm, "m_oPrinterControl");
-            i_oSession.Ui(() => CViewerSession.Field<ComboBox>(oPrinter, "m_cbComm").SelectedValue = sm_sPort);
+            i_oSession.Ui(() => CViewerSession.Field<ComboBox>(oPrinter, "m_cbComm").SelectedValue = CPrinterTests.sm_sPort);
             ClickIn(oPrinter, "m_btnInitOrClose");
             WaitEnabled(i_oSession, oPrinter, "m_btnDataVerify");
             return oPrinter;

@@ -2,13 +2,11 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
-using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Telviro.Ej.EjViewer2.Controls;
 using Telviro.Ej.EjViewer2.Forms;
-using Telviro.Ej.EjViewer2.Objects;
 using Telviro.Interfaces.Common.Components.Messages;
 
 using Xunit;
@@ -23,7 +21,7 @@ namespace Telviro.Ej.EjViewer2.Tests
     /// </summary>
     public class CPrinterTests : IDisposable
     {
-        private static readonly string sm_sPort = Environment.GetEnvironmentVariable("PRINTER_PORT") ?? "/dev/ttyS9";
+        internal static readonly string sm_sPort = Environment.GetEnvironmentVariable("PRINTER_PORT") ?? "/dev/ttyS9";
         private static readonly string sm_sRun = Path.Combine(Path.GetTempPath(), "ej-tests-printer-" + Process.GetCurrentProcess().Id);
 
         // A cable with no printer at its other end.
@@ -31,7 +29,7 @@ namespace Telviro.Ej.EjViewer2.Tests
 
         #region Helpers
         /// <summary>Runs stubs/printer-up.sh (a medium to start the stand-in on, or "stop").</summary>
-        private static void PrinterUp(string i_sArgs)
+        internal static void PrinterUp(string i_sArgs)
         {
             ProcessStartInfo oInfo = new ProcessStartInfo("bash", "\"" + Path.Combine(CMedium.p_sRepoRoot, "stubs", "printer-up.sh") + "\" " + i_sArgs)
             {
@@ -63,12 +61,6 @@ namespace Telviro.Ej.EjViewer2.Tests
 
         private static CViewerSession Open(string i_sArgs, bool i_bConnect)
         {
-            // A new process starts disconnected; the state of an earlier window is dropped.
-            foreach (FieldInfo oField in typeof(CPrinterConnectionState).GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
-            {
-                if (oField.FieldType == typeof(string) || oField.FieldType == typeof(bool))
-                    oField.SetValue(CPrinterConnectionState.p_oInstance, oField.FieldType == typeof(bool) ? (object)false : null);
-            }
             CViewerSession oSession = new CViewerSession(CMedium.Make(i_sArgs), i_sArgs.Contains("--format old") ? 1 : (int?)null);
             if (i_bConnect)
             {
