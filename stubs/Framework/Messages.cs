@@ -1,6 +1,7 @@
 // Stand-in that replaces the maker's framework library (not available), written from its callers:
 // the messages, the message channels, the exception filter and the form base.
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 using Telviro.Common.Base.CoreUtils;
@@ -235,6 +236,22 @@ namespace Telviro.Common.Components.WinFormsCore
         {
             m_oExceptionFilter = i_oExceptionFilter;
             m_oMessageChannel = i_oMessageChannel;
+        }
+
+        /// <summary>
+        /// Mono's Application.Exit closes the open forms one by one until one cancels; .NET first asks
+        /// every form and closes none if one cancels. So the form asked first asks the others too.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs i_oArgs)
+        {
+            if (i_oArgs.CloseReason == CloseReason.ApplicationExitCall)
+                foreach (CFormCore oForm in Application.OpenForms.OfType<CFormCore>().Where(f => f != this).ToArray())
+                {
+                    System.ComponentModel.CancelEventArgs oArgs = new System.ComponentModel.CancelEventArgs(i_oArgs.Cancel);
+                    oForm.OnClosing(oArgs);
+                    i_oArgs.Cancel = oArgs.Cancel;
+                }
+            base.OnFormClosing(i_oArgs);
         }
 
         public IExceptionFilter p_oExceptionFilter

@@ -266,6 +266,38 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         /// <summary>
+        /// J18: a folder that is not a medium shows file-not-found in the loader, whose read thread then
+        /// cancels the program's exit: every window stays whole, and the loader then loads medium A.
+        /// </summary>
+        [Fact]
+        public void TheLoaderKeepsTheProgramWholeAfterAFolderThatIsNotAMedium()
+        {
+            string sA = CMedium.Make("--label EKA-0001");
+            string sB = CMedium.Make("--first-day 4 --start-date 2024-03-07 --label EKB-0001");
+            AddDayCloses(sB, DayCloses(sA));
+            using (CViewerSession oSession = new CViewerSession(sB))
+            {
+                CPeriodReportForm oForm = OpenReport(oSession, "m_rdoReport_Summary", "m_rdoRepType_Full");
+                oSession.Click(oForm, "m_btnPrint");
+                Assert.Equal(CViewerSession.Text("IDS_PeriodPrintout_DataReadRequired"), oSession.WaitMessage());
+                CCDLoaderForm oLoader = oSession.WaitForForm<CCDLoaderForm>();
+                CDataGrid oMedia = CViewerSession.Field<CDataGrid>(oLoader, "m_grdCDInfo");
+                Action<string> delLoad = sPath =>
+                {
+                    oSession.Ui(() => CViewerSession.Field<TextBox>(oLoader, "m_txtRootPath").Text = sPath);
+                    ClickIn(oLoader, "m_btnLoadData");
+                };
+
+                delLoad(Directory.CreateDirectory(Path.Combine(sA, "empty")).FullName);
+                Assert.Contains("metryka.txt", oSession.WaitMessage(1));
+                oSession.WaitIdle(oLoader);
+                Assert.True(oSession.Ui(() => oLoader.Visible && oForm.Visible && oSession.p_oMainWnd.Visible && !CViewerSession.Field<CPrintoutGrid>(oSession.p_oMainWnd, "m_grdPrintouts").IsDisposed));
+                delLoad(sA);
+                CViewerSession.WaitUntil(() => oSession.Ui(() => ((CurrencyManager)oMedia.BindingContext[oMedia.DataSource, oMedia.DataMember]).List.Cast<DataRowView>().All(r => (bool)r["Loaded"])));
+            }
+        }
+
+        /// <summary>
         /// J18 in the old format: the loader has no printer panel; OK checks the index signs
         /// offline, and prints only when they hold.
         /// </summary>

@@ -288,7 +288,7 @@ namespace Telviro.Ej.EjViewer2.Forms
                 SetControlsState(true);
 
                 if (bCloseApp)
-                    Application.Exit();
+                    Invoke(new DSimpleCallBack(Application.Exit));
             }
         }
 
