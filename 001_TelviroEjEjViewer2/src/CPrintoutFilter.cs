@@ -161,11 +161,18 @@ namespace Telviro.Ej.EjViewer2
             i_oSearchInterface.GetSelectedPrinters(out m_oSearchData_Temp.m_lstSelectedPrinters);
             // A search replaces the context part with a filter over the printers picked in the
             // form, so it no longer depends on the currently shown day.
+            string sPrevMainFilterExp = m_sMainFilterExp;
+            string sPrevAdditionalFilterExp = m_sAdditionalFilterExp;
             UpdateMainFilterExp(m_oSearchData_Temp.m_lstSelectedPrinters);
             //*---------------------------------------------
             m_sAdditionalFilterExp = GetAdditionalFilterExp(i_oSearchInterface);
             bool bResultsExists;
             oResult = RefreshPrintoutFilterPrv(i_bFilterActive, out o_bFilterChanged, out bResultsExists);
+            if (oResult != null)
+            {
+                m_sMainFilterExp = sPrevMainFilterExp;
+                m_sAdditionalFilterExp = sPrevAdditionalFilterExp;
+            }
             if (bResultsExists)
             {
                 //filter "pasuje", mohu aktualizovat nastavené parametry filtru
