@@ -73,8 +73,13 @@ namespace Telviro.Ej.EjViewer2.Controls
 
 			this.m_delPortStateChanged += OnPortStateChanged;
 			// The connection state is a shared singleton, so state updates must not reach this
-			// control before InitControl has run.
-			p_oPrinterState.p_delPrinterStateChanged += OnPrinterStateChanged;
+			// control before InitControl has run, nor after the control is disposed.
+			this.Disposed += OnControlDisposed;
+		}
+
+		private void OnControlDisposed(object i_oSender, EventArgs i_oArgs)
+		{
+			p_oPrinterState.p_delPrinterStateChanged -= OnPrinterStateChanged;
 		}
 
 		#endregion
@@ -253,6 +258,7 @@ namespace Telviro.Ej.EjViewer2.Controls
 
 			// This runs after the port list is built and m_oLogic is set, because the state
 			// handler reads the port table through m_oLogic.
+			p_oPrinterState.p_delPrinterStateChanged += OnPrinterStateChanged;
 			this.p_oPrinterState.BindControl(this);
 		}//InitControl
 
