@@ -118,14 +118,14 @@ namespace Telviro.Ej.EjViewer2.Forms
         }       
         
         /// <summary>
-        /// This busy-waits on the UI thread until any previous read or verify thread ends, so only
+        /// This does nothing while a previous read or verify thread is still running, so only
         /// one worker thread exists at a time.
         /// </summary>
         void OnDataVerify(object i_oSender, EventArgs i_oArgs)
         {
-            while (p_bReadDataThread_IsAlive)
+            if (p_bReadDataThread_IsAlive)
             {
-                Thread.Sleep(100);
+                return;
             }
 
             m_thReadDataThread = new Thread(this.OnDataVerifyTask);
@@ -246,9 +246,9 @@ namespace Telviro.Ej.EjViewer2.Forms
 
         void OnLoadData(object i_oSender, EventArgs i_oArgs)
         {
-            while (p_bReadDataThread_IsAlive)
+            if (p_bReadDataThread_IsAlive)
             {
-                Thread.Sleep(100);
+                return;
             }
 
             m_thReadDataThread = new Thread(this.LoadData);
@@ -326,9 +326,9 @@ namespace Telviro.Ej.EjViewer2.Forms
         {
             // For a CD drive the path is reduced to the drive root. A drive that is not ready
             // returns an error with all outputs cleared. Any other path is passed on unchanged.
-            DriveInfo oCDDrive = new DriveInfo(i_sRootPath);
+            DriveInfo oCDDrive = i_sRootPath.StartsWith(@"\\") ? null : new DriveInfo(i_sRootPath);
             string sRoot = i_sRootPath;
-            if (oCDDrive.DriveType == DriveType.CDRom)
+            if (oCDDrive != null && oCDDrive.DriveType == DriveType.CDRom)
             {
                 if (!oCDDrive.IsReady)
                 {
