@@ -439,6 +439,7 @@ namespace Telviro.Ej.EjViewer2.Forms
             // are checked again on fresh data.
             System.Windows.Forms.Timer oTimer = new System.Windows.Forms.Timer();
             oTimer.Interval = 100;
+            oTimer.Tag = lstSelectedPrinters;
             oTimer.Tick += Timer_Tick;
             oTimer.Start();
 
@@ -461,9 +462,21 @@ namespace Telviro.Ej.EjViewer2.Forms
             }
 
             // The timer is stopped and disposed before the click is repeated, so each started read
-            // produces exactly one retry.
+            // produces at most one retry.
             oTimer.Stop();
             oTimer.Dispose();
+
+            if (IsDisposed || Visible == false)
+            {
+                return;
+            }
+
+            CPrinterList lstRead = oTimer.Tag as CPrinterList;
+
+            if (lstRead != null && lstRead.IsLoadDataRequired())
+            {
+                return;
+            }
 
             m_btnPrint_Click(i_oSender, i_oArgs);
         }
