@@ -419,6 +419,10 @@ namespace Telviro.Ej.EjViewer2.Forms
           return;
         }
       }
+      else
+      {
+        return;
+      }
       p_bDate = false;
     }
 
