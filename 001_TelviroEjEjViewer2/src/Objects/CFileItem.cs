@@ -529,7 +529,9 @@ namespace Telviro.Ej.EjViewer2.Objects
                             oCloseCarrierData = null;
                         }
                         //Nie trzeba zwracac poza panele
-                        string sDayReportFullPrint = m_oDataFile.GetPrintout(oDayReport.p_lBeginPosition, oDayReport.p_lEndPosition);
+                        string sDayReportFullPrint = m_oDataFile != null
+                            ? m_oDataFile.GetPrintout(oDayReport.p_lBeginPosition, oDayReport.p_lEndPosition)
+                            : string.Empty;
                         if (sDayReportFullPrint.Length > 0)
                         {
                             //Tutaj ucina dodatkowy wydruk Zerowania Ram, bo dostaje on kilkukrotnie z całym wydrukiem, co jest niepotzrebne...
@@ -565,7 +567,9 @@ namespace Telviro.Ej.EjViewer2.Objects
                         // --PODPIS SHA NO:MC_2020_0127_M_________F357F5D8B00BDE4DB3BCDA548115E45E
                         //-------------------------------------------------
 
-                        string sCloseCarrierFullPrint = m_oDataFile.GetPrintout(oPrintout.p_lBeginPosition, oPrintout.p_lEndPosition);
+                        string sCloseCarrierFullPrint = m_oDataFile != null
+                            ? m_oDataFile.GetPrintout(oPrintout.p_lBeginPosition, oPrintout.p_lEndPosition)
+                            : string.Empty;
 
                         if (sCloseCarrierFullPrint.Length > 0)
                         {
@@ -613,12 +617,12 @@ namespace Telviro.Ej.EjViewer2.Objects
                                     }
 
                                     if (!string.IsNullOrEmpty(eKLabelNo)) {
-                                        // This takes the four characters at index 12 of the label,
+                                        // This takes the four characters at index 11 of the label,
                                         // parses them as an integer and adds one. For example,
                                         // "0003" becomes 3 + 1 = 4, shown below as "#0004". A
-                                        // label shorter than 16 characters or with non-digits
+                                        // label shorter than 15 characters or with non-digits
                                         // there throws here. An empty label leaves the id at 0.
-                                        eKLabelShaId = Convert.ToInt32(eKLabelNo.Substring(12, 4)) + 1;
+                                        eKLabelShaId = Convert.ToInt32(eKLabelNo.Substring(11, 4)) + 1;
                                     }
                                 }
                                 else if (dtsVTotalRows[i].ToUpper().ToUpper().StartsWith("PODPIS SHA")) //--PODPIS SHA NO:
