@@ -305,7 +305,7 @@ namespace Telviro.Ej.EjViewer2.Objects
             }
             else
             {
-                nYPos += (2 * nHeaderHeight) + (io_nColumnCount - 2) * nLineHeight;
+                nYPos += (2 * nHeaderHeight) + (io_nLinesCount - 2) * nLineHeight;
             }
 
             // Column x: e.g. width 200 and gap 40 place column 2 at left + 480.
@@ -397,10 +397,10 @@ namespace Telviro.Ej.EjViewer2.Objects
             float nWidth = i_oArgs.MarginBounds.Right - i_oArgs.MarginBounds.Left;
             // Columns that fit with minimum gaps: n*w + (n-1)*gap <= width, so n = (width + gap) /
             // (w + gap). E.g. 700 wide, w=200, gap=30 gives 3.
-            m_nMaxColumnNumber = (int)((nWidth + def_nMinColumnSpace) / (m_nLineWidth + def_nMinColumnSpace));
-            // Spreads the leftover width evenly between columns; with one column this divides by
-            // zero.
-            m_nColumnSpace = (nWidth - m_nLineWidth * m_nMaxColumnNumber) / (m_nMaxColumnNumber - 1);
+            m_nMaxColumnNumber = Math.Max(1, (int)((nWidth + def_nMinColumnSpace) / (m_nLineWidth + def_nMinColumnSpace)));
+            // Spreads the leftover width evenly between columns; a single column keeps the minimum
+            // gap.
+            m_nColumnSpace = (m_nMaxColumnNumber > 1) ? (nWidth - m_nLineWidth * m_nMaxColumnNumber) / (m_nMaxColumnNumber - 1) : def_nMinColumnSpace;
         }
 
         /// <summary>
@@ -410,13 +410,23 @@ namespace Telviro.Ej.EjViewer2.Objects
         private void UpdateMaxPageCount(CPrintoutItemList i_lstPrintoutItems, Font i_oFont, PrintPageEventArgs i_oArgs)
         {
             m_nMaxPageCount = 0;
+            int nCharsPerLine = m_nCharsPerLine;
             foreach (CPrintoutItemList.CPrintoutItem oPrintItem in i_lstPrintoutItems)
             {
-                Size oCommonTextSize = TextRenderer.MeasureText("".PadLeft(oPrintItem.p_nCharsPerLine, 'W'), i_oFont);
+                if (oPrintItem.p_nCharsPerLine > 0)
+                {
+                    nCharsPerLine = oPrintItem.p_nCharsPerLine;
+                }
+                else if (nCharsPerLine <= 0)
+                {
+                    nCharsPerLine = 42; // Wartość domyślna
+                }
+
+                Size oCommonTextSize = TextRenderer.MeasureText("".PadLeft(nCharsPerLine, 'W'), i_oFont);
                 int nLineWidth = oCommonTextSize.Width;
                 
                 float nTotalWidth = i_oArgs.MarginBounds.Right - i_oArgs.MarginBounds.Left;
-                int nMaxColumnNumber = (int)((nTotalWidth + def_nMinColumnSpace) / (nLineWidth + def_nMinColumnSpace));
+                int nMaxColumnNumber = Math.Max(1, (int)((nTotalWidth + def_nMinColumnSpace) / (nLineWidth + def_nMinColumnSpace)));
 
                 m_nMaxPageCount += this.GetMaxPageCount(oPrintItem.p_sPrintoutData, nMaxColumnNumber, i_oArgs);
             }
