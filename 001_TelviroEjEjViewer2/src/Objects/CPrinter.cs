@@ -57,7 +57,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 
         public void UpdateDataIfRequired(string i_sModel, string i_sVersion)
         {
-            if (string.IsNullOrEmpty(i_sModel) && !string.IsNullOrEmpty(i_sVersion))
+            if (!string.IsNullOrEmpty(i_sModel) && !string.IsNullOrEmpty(i_sVersion))
             {
                 m_sModel = i_sModel;
                 m_sVersion = i_sVersion;
