@@ -104,8 +104,7 @@ namespace Telviro.Ej.EjViewer2.Objects
     /// <summary>
     /// Reads every index node in order and hands each accepted item to the load callback, which
     /// must not be null. A returned message aborts the loop. An item dropped by a validation
-    /// failure also ends the loop with null, so the remaining nodes are skipped and the final
-    /// progress call is not made.
+    /// failure is logged and skipped, and reading goes on with the remaining nodes.
     /// </summary>
     public CMessage ReadItems(CApplicationLog i_oAppLog, string i_sRootPath, XmlNodeList i_oNodeList, 
       CCDInfo i_oCDInfo, bool i_bLazyLoad,
@@ -137,7 +136,8 @@ namespace Telviro.Ej.EjViewer2.Objects
         if (oFileItem == null)
         {
           i_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_HEADER_FORMAT", oXMLFileItem.OuterXml);
-          return null;
+          ++nValue;
+          continue;
         }
         i_delLoadFileItemCallback(oFileItem);
 
@@ -202,7 +202,7 @@ namespace Telviro.Ej.EjViewer2.Objects
 
     /// <summary>
     /// Validates one index node and builds its file item. Any failed check logs and returns null
-    /// with a null item, which the caller treats as the end of reading. A non-null return comes
+    /// with a null item, which the caller skips. A non-null return comes
     /// only from the item's own load.
     /// </summary>
     private CMessage ReadFileItemAndUpdateList(CApplicationLog i_oAppLog, 
