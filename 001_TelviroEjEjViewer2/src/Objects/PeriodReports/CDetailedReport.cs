@@ -129,8 +129,11 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
                 }
             }
 
-            // Assumes at least one printer was written; with no day reports the writer is still
-            // null here.
+            // With no day reports no printer was written, so the base writer's content is used.
+            if (oReportWriter == null)
+            {
+                oReportWriter = new CReportWriter(io_oReportWriter);
+            }
             o_lstPrintoutItems.Add(oReportWriter.p_nCharsPerLine, oReportWriter.ToString());
 
             CSummaryReport oSummaryReport = new CSummaryReport(p_oPeriodReport, this.p_eReportType, m_lstDayReports, true);
