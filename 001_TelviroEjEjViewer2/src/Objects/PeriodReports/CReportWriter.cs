@@ -144,6 +144,7 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
       WriteLine(m_oResourceManager.GetResourceString("IDS_REPORT_InvoiceCloseCount"), i_nInvoiceCloseCount);
       WriteLine(m_oResourceManager.GetResourceString("IDS_REPORT_ReceiptCancelCount"), i_nReceiptCancelCount);
       WriteLine_Right(i_nReceiptCancelValue.ToString("0.00"));
+      WriteLine(m_oResourceManager.GetResourceString("IDS_REPORT_InvoiceCancelCount"), i_nInvoiceCancelCount);
     }
 
     public void WriteRamClears(int i_nRamClearsCount)
