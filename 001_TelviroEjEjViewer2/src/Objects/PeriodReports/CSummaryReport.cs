@@ -69,10 +69,10 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
                 oPrinter = oPair.Key;
                 oReportItem = oPair.Value;
 
-                // Each printer gets its own section, but its item lines are formatted to that
-                // printer's own width, which may be wider than the shared writer width.
+                // Each printer gets its own section, and its item lines are formatted to the
+                // shared writer width.
                 io_oReportWriter.WritePrinterSection(oPrinter, m_lstDayReports.p_sCurrency);
-                sItemData = oReportItem.GetReportItemData(oPrinter.p_nCharsPerLine);
+                sItemData = oReportItem.GetReportItemData(io_oReportWriter.p_nCharsPerLine);
                 io_oReportWriter.WriteLine(sItemData);
             }
 
