@@ -142,6 +142,12 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
             {
                 CDayReportItemData oData = oReportData.Value;
                 CVatRate oKey = oReportData.Key;
+                CSummaryReportItemData oExistingReportData = m_dictSummaryItemData.Find(oKey.p_eVatRate);
+                if (oExistingReportData != null)
+                {
+                    oExistingReportData.UpdateData(oData);
+                    continue;
+                }
                 CSummaryReportItemData oSummaryReportData = new CSummaryReportItemData(oKey, oData.p_nReceiptTotal, oData.p_nReceiptVat, oData.p_nInvoiceTotal, oData.p_nInvoiceVat);
                 m_dictSummaryItemData.Add(oKey.p_eVatRate, oSummaryReportData);
             }
