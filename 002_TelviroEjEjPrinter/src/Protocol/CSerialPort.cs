@@ -236,10 +236,9 @@ namespace Telviro.Ej.EjPrinter.Protocol
 
             byte[] btData = i_oMsg.p_lstBytes.ToArray();
 
-            m_oSerialPort.Write(btData, 0, btData.Length);
-            // The request is stored only after the write succeeds; bytes that arrive before this
-            // line find no current request and are thrown away.
+            // The request is stored before the write so that an early answer finds it.
             m_oCurrentRequest = i_oMsg;
+            m_oSerialPort.Write(btData, 0, btData.Length);
 
             LogCommunication(i_oMsg, EComDirection.eOUT);
         }
@@ -314,7 +313,8 @@ namespace Telviro.Ej.EjPrinter.Protocol
 
             byte[] btLastData = ReadData_Prv();
 
-            if (m_oCurrentRequest == null)
+            CProMsgBase_Req oRequest = m_oCurrentRequest;
+            if (oRequest == null)
             {
                 // Any partial response collected so far is dropped along with the new bytes.
                 m_lstResponseBytes = null;
@@ -328,7 +328,7 @@ namespace Telviro.Ej.EjPrinter.Protocol
             // Bytes build up across events until the request accepts them as a full response.
             m_lstResponseBytes.AddRange(btLastData);
 
-            if (m_oCurrentRequest.CreateResponse(m_lstResponseBytes))
+            if (oRequest.CreateResponse(m_lstResponseBytes))
             {
                 m_bIsResponseCompleted = true;
                 // Reset so the next response starts from an empty buffer.
@@ -341,9 +341,9 @@ namespace Telviro.Ej.EjPrinter.Protocol
             if (m_oSerialPort == null)
                 return null;
 
-            // BytesToRead is read twice; the second value is not checked against the buffer size.
+            // BytesToRead is read once to size the buffer; only that many bytes are read.
             byte[] btData = new byte[m_oSerialPort.BytesToRead];
-            m_oSerialPort.Read(btData, 0, m_oSerialPort.BytesToRead);
+            m_oSerialPort.Read(btData, 0, btData.Length);
 
             return btData;
         }
