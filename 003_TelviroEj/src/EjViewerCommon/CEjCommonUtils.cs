@@ -115,7 +115,7 @@ namespace Telviro.Ej.EjViewerCommon
 
         /// <summary>
         /// Encodes the text's ISO-8859-2 bytes as a big-endian number in base 64, with leading zero
-        /// digits removed. Returns null if the input needs more than 200 output characters.
+        /// digits removed. Returns null if the input does not fit the 100-character buffer.
         /// </summary>
         public static string  BIN2ASCII64(string i_sInput)
         {
@@ -123,7 +123,7 @@ namespace Telviro.Ej.EjViewerCommon
 
             int     nBINLength = btBIN.Length;
             char[]  cASCII64 = new char[100];
-            int     nASCIILength = 2 * cASCII64.Length;  //because max put data gets may be greatest than 16 and lower than 32) 
+            int     nASCIILength = cASCII64.Length;  //because max put data gets may be greatest than 16 and lower than 32) 
 
             int     nBase64Length = nBINLength;
 
@@ -132,8 +132,7 @@ namespace Telviro.Ej.EjViewerCommon
             while (nBase64Length % 3 != 0)
                 ++nBase64Length;
 
-            // The limit is computed from twice the buffer length, but the buffer holds only 100
-            // characters, so long inputs can run past its end.
+            // The limit is computed from the buffer length, so long inputs return null.
             if (nASCIILength < (nBase64Length / 3 * 4 + 1)) //+1 for coding distnace from end to begin as making inverse conversion we've got sthg like 0 10 0 0 0 0 (asci64 to bin) 
                return null;
 
