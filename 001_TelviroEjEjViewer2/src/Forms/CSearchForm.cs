@@ -486,11 +486,11 @@ namespace Telviro.Ej.EjViewer2.Forms
         ClosePrv();
         return;
       }
-      // A new load starts only after any earlier read thread has ended, so two loads never run at
-      // once.
-      while (p_bReadDataThread_IsAlive)
+      // A click while an earlier read thread is still running does nothing, so two loads never
+      // run at once.
+      if (p_bReadDataThread_IsAlive)
       {
-        System.Threading.Thread.Sleep(100);
+        return;
       }
       m_thReadDataThread = new System.Threading.Thread(LoadData);
       m_thReadDataThread.Start(l_lstPrintersList);
