@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 
 using Telviro.Common.CommonControls.Controls;
@@ -148,6 +149,34 @@ namespace Telviro.Ej.EjViewer2.Tests
             using (CViewerSession oSession = new CViewerSession(sMedium))
             {
                 Assert.Equal(CViewerSession.Text("IDS_Error_WrongDataFormat", "index.xml"), oSession.WaitMessage());
+            }
+        }
+
+        /// <summary>
+        /// Day 2's file is missing, day 1's printout text is missing, and day 3 ends with a closed
+        /// carrier whose label has the usual 15 characters: days 1 and 3 still load.
+        /// </summary>
+        [Fact]
+        public void TheOtherDaysLoadPastAMissingFileAndWithAClosedCarrier()
+        {
+            string sMedium = CMedium.Make();
+            string[] sarrFiles = Directory.GetFiles(Path.Combine(sMedium, "ABC12345678"), "*.xml").OrderBy(f => f).ToArray();
+            File.Delete(sarrFiles[1]);
+            File.Delete(Path.ChangeExtension(sarrFiles[0], ".dat"));
+            string sDat = Path.ChangeExtension(sarrFiles[2], ".dat");
+            long lBegin = new FileInfo(sDat).Length;
+            File.AppendAllText(sDat, "TYP NO:ND\nETYKIETA NO:EK20240306-0001\n");
+            Encoding oLatin2 = Encoding.GetEncoding("iso-8859-2");
+            File.WriteAllText(sarrFiles[2], File.ReadAllText(sarrFiles[2], oLatin2).Replace("</EJDay>", string.Format(
+                "<Action PrintoutName=\"ej_close_carrier\" BeginPosition=\"{0}\" EndPosition=\"{1}\" Canceled=\"N\"><date>06.03.2024</date>"
+                + "<time>21:40:00</time><printout>16</printout><cs_po.sha-e>{2}</cs_po.sha-e></Action></EJDay>", lBegin, new FileInfo(sDat).Length - 1, new string('0', 40))), oLatin2);
+            using (CViewerSession oSession = new CViewerSession(sMedium))
+            {
+                Assert.Equal(2, oSession.Ui(() => Tree(oSession.p_oMainWnd).Nodes[0].Nodes.Count));
+                Select(oSession, Day(oSession, 0));
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, GridColumn(oSession, "PrintoutId"));
+                Select(oSession, Day(oSession, 1));
+                Assert.Equal("16", GridColumn(oSession, "PrintoutId").Last());
             }
         }
     }

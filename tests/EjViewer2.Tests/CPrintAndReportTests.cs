@@ -381,6 +381,7 @@ namespace Telviro.Ej.EjViewer2.Tests
             var lstSummary = sarrSummary.Select(LabelValue).Where(p => p != null && dictDays.ContainsKey(p.Value.Key)).ToList();
             Assert.Contains(lstSummary, p => p.Value.Key == CViewerSession.Text("IDS_REPORT_ReceiptNet", 'B'));
             Assert.Contains(lstSummary, p => p.Value.Key == CViewerSession.Text("IDS_REPORT_ReceiptCloseCount"));
+            Assert.Contains(lstSummary, p => p.Value.Key == CViewerSession.Text("IDS_REPORT_InvoiceCancelCount"));
             foreach (var oPair in lstSummary.Where(p => p.Value.Key != CViewerSession.Text("IDS_REPORT_LinesCount")))
                 Assert.True(dictDays[oPair.Value.Key] == oPair.Value.Value, oPair.Value.Key + ": " + dictDays[oPair.Value.Key] + " <> " + oPair.Value.Value);
 

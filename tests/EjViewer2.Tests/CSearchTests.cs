@@ -155,6 +155,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {
+                CLoadAndBrowseTests.Select(oSession, CLoadAndBrowseTests.Day(oSession, 1));
                 using (CViewTests.CDialog<CSearchForm> oDialog = OpenSearch(oSession))
                 {
                     Fill(oSession, oDialog.m_oForm, Local(i_sCriteria));
@@ -164,6 +165,10 @@ namespace Telviro.Ej.EjViewer2.Tests
                     Assert.True(oSession.Ui(() => oDialog.m_oForm.Visible));
                 }
                 Assert.False(oSession.Ui(() => CViewerSession.Field<Panel>(oSession.p_oMainWnd, "m_pnlSearchResults").Visible));
+
+                // The next refresh of the view leaves the rejected search out.
+                oSession.Ui(() => CViewerSession.Field<CheckBox>(oSession.p_oMainWnd, "m_chkFilter").Checked = true);
+                CViewTests.AssertGrid(oSession, "6", "7", "8", "9", "10", "11");
             }
         }
 
