@@ -491,7 +491,7 @@ namespace Telviro.Ej.EjViewer2.Objects
                 bool bIsCharPerLineOK = oInfoNode.GetAttribute_Int("chars_per_line", out nCharPerLine);
                 if (!bIsCharPerLineOK)
                 {
-                    nCharPerLine = 42;
+                    nCharPerLine = def_nCharsPerLine;
                 }
             }
 
@@ -506,14 +506,14 @@ namespace Telviro.Ej.EjViewer2.Objects
             //iterate:
             foreach (XmlNode oNode in oNodesActions)
             {
-                bool bActionOK;
+                bool bInvalidPrintout;
 
                 CPrintoutBase oPrintout = CPrintoutBase.CreateInstance(oNode,
-                    m_oAppLog.p_oLogCore, this, m_dsMainDataSet, out bActionOK);
+                    m_oAppLog.p_oLogCore, this, m_dsMainDataSet, out bInvalidPrintout);
 
                 // A printout is kept and post-processed only when this combined condition holds.
                 // Every other action node is logged with its raw XML and left out of the list.
-                if (!bActionOK && oPrintout != null && oPrintout.p_bPrintoutOK)
+                if (!bInvalidPrintout && oPrintout != null && oPrintout.p_bPrintoutOK)
                 {
                     if (oPrintout is CPrintout_DayReport)
                     {
@@ -543,17 +543,17 @@ namespace Telviro.Ej.EjViewer2.Objects
                                 sDayReportFullPrint = sDayReportFullPrint.Substring(0, nIndexOfReceiptCloseCount);
                             }
 
-                            string[] dtsVTotalRows = sDayReportFullPrint.Split('\n');
+                            string[] sarrPrintoutLines = sDayReportFullPrint.Split('\n');
                             //Znajdz ZEROWANIE RAM XXX
                             //Nic nie ma w linii numerek odzieczy oraz przy sprawdzaniu ostatniego juz wskaznik wywali exception
-                            for (int i=0;i<dtsVTotalRows.Length;i++)
+                            for (int i=0;i<sarrPrintoutLines.Length;i++)
                             { 
                                 // The index check keeps i + 1 inside the array, because each
                                 // RAM-clear entry is built from the matching line and the line
                                 // after it. A match on the last line is skipped.
-                                if(dtsVTotalRows[i].IndexOf("ZEROWANIE RAM") != -1 && i < dtsVTotalRows.Length - 1)
+                                if(sarrPrintoutLines[i].IndexOf("ZEROWANIE RAM") != -1 && i < sarrPrintoutLines.Length - 1)
                                 {
-                                    oDayReport.p_lstRamClears.Add(new CRamClearData(dtsVTotalRows[i], dtsVTotalRows[i+1]));
+                                    oDayReport.p_lstRamClears.Add(new CRamClearData(sarrPrintoutLines[i], sarrPrintoutLines[i+1]));
                                 }
                             }
                         }
@@ -579,60 +579,60 @@ namespace Telviro.Ej.EjViewer2.Objects
                             // last printed line would never be examined.
                             sCloseCarrierFullPrint += '\n';
 
-                            string[] dtsVTotalRows = sCloseCarrierFullPrint.Split('\n');
+                            string[] sarrPrintoutLines = sCloseCarrierFullPrint.Split('\n');
 
-                            string eKTypNo =  string.Empty;
-                            string eKLabelNo = string.Empty;
-                            string eKSha =  string.Empty;
-                            int eKLabelShaId = 0;
+                            string sCarrierType =  string.Empty;
+                            string sCarrierLabel = string.Empty;
+                            string sCarrierSha =  string.Empty;
+                            int nCarrierNumber = 0;
 
                             // Each key line may carry its value after the colon, or end with a
                             // colon and have the value on the next line. Both forms are handled
                             // for type, label and signature. If a key repeats, the later
                             // occurrence wins.
-                            for(int i = 0; i < dtsVTotalRows.Length - 1; i++)
+                            for(int i = 0; i < sarrPrintoutLines.Length - 1; i++)
                             {
-                                var row = dtsVTotalRows[i].Trim();
-                                var nextRow = dtsVTotalRows[i + 1].Trim();
+                                var row = sarrPrintoutLines[i].Trim();
+                                var nextRow = sarrPrintoutLines[i + 1].Trim();
 
                                 if (row.ToUpper().StartsWith("TYP NO"))
                                 {
                                     if (row.EndsWith(":"))
                                     {
-                                        eKTypNo = nextRow;
+                                        sCarrierType = nextRow;
                                     } else
                                     {
-                                        eKTypNo = row.Substring(row.IndexOf(':')+1).Trim();
+                                        sCarrierType = row.Substring(row.IndexOf(':')+1).Trim();
                                     }
                                 }
                                 else if (row.ToUpper().StartsWith("ETYKIETA NO")) 
                                 {
                                     if (row.EndsWith(":"))
                                     {
-                                        eKLabelNo = nextRow;
+                                        sCarrierLabel = nextRow;
                                     }
                                     else
                                     {
-                                        eKLabelNo = row.Substring(row.IndexOf(':') + 1).Trim();
+                                        sCarrierLabel = row.Substring(row.IndexOf(':') + 1).Trim();
                                     }
 
-                                    if (!string.IsNullOrEmpty(eKLabelNo)) {
+                                    if (!string.IsNullOrEmpty(sCarrierLabel)) {
                                         // This takes the four characters at index 11 of the label,
                                         // parses them as an integer and adds one. For example,
                                         // "0003" becomes 3 + 1 = 4, shown below as "#0004". A
                                         // label shorter than 15 characters or with non-digits
                                         // there throws here. An empty label leaves the id at 0.
-                                        eKLabelShaId = Convert.ToInt32(eKLabelNo.Substring(11, 4)) + 1;
+                                        nCarrierNumber = Convert.ToInt32(sCarrierLabel.Substring(11, 4)) + 1;
                                     }
                                 }
-                                else if (dtsVTotalRows[i].ToUpper().ToUpper().StartsWith("PODPIS SHA")) //--PODPIS SHA NO:
+                                else if (sarrPrintoutLines[i].ToUpper().ToUpper().StartsWith("PODPIS SHA")) //--PODPIS SHA NO:
                                 {
                                     if(row.EndsWith(":"))
                                     {
-                                        eKSha = nextRow;
+                                        sCarrierSha = nextRow;
                                     } else
                                     {
-                                        eKSha = row.Substring(row.IndexOf(':') + 1).Trim();
+                                        sCarrierSha = row.Substring(row.IndexOf(':') + 1).Trim();
                                     }
                                 }
 
@@ -641,7 +641,7 @@ namespace Telviro.Ej.EjViewer2.Objects
                             DateTime date = oPrintout.p_tmPrintoutDateTime;
                             // The date is formatted as yyyy-MM-dd and the time as HH:mm. The id
                             // gets a leading '#' and is padded to four digits.
-                            oCloseCarrierData = new CCloseCarrierData(date.ToString("yyyy-MM-dd"), oPrintout.p_tmPrintoutDateTime.ToString("HH:mm"), "#"+ eKLabelShaId.ToString("D4"), eKLabelNo, eKTypNo, eKSha);
+                            oCloseCarrierData = new CCloseCarrierData(date.ToString("yyyy-MM-dd"), oPrintout.p_tmPrintoutDateTime.ToString("HH:mm"), "#"+ nCarrierNumber.ToString("D4"), sCarrierLabel, sCarrierType, sCarrierSha);
                         }
 
                     }
