@@ -377,7 +377,7 @@ namespace Telviro.Ej.EjViewer2.Objects
             {
                 if (m_nCharsPerLine <= 0)
                 {
-                    m_nCharsPerLine = 42; // Wartość domyślna
+                    m_nCharsPerLine = Defs_EjViewer.CDefs_EjViewer.def_nCharsPerLine; // Wartość domyślna
                 }
             }
 
@@ -419,7 +419,7 @@ namespace Telviro.Ej.EjViewer2.Objects
                 }
                 else if (nCharsPerLine <= 0)
                 {
-                    nCharsPerLine = 42; // Wartość domyślna
+                    nCharsPerLine = Defs_EjViewer.CDefs_EjViewer.def_nCharsPerLine; // Wartość domyślna
                 }
 
                 Size oCommonTextSize = TextRenderer.MeasureText("".PadLeft(nCharsPerLine, 'W'), i_oFont);

@@ -94,7 +94,7 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
             {
                 // Fallback width of 42 characters per line when the subclass cannot supply a
                 // writer.
-                oReportWriter = new CReportWriter(42);
+                oReportWriter = new CReportWriter(CDefs_EjViewer.def_nCharsPerLine);
             }
             oReportWriter.WriteSeparator_Normal();
 

@@ -26,7 +26,7 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
     /// <summary>
     /// Overwritten by every constructor; the initializer is never what ends up used.
     /// </summary>
-    private readonly int m_nCharsPerLine = 42;
+    private readonly int m_nCharsPerLine = Defs_EjViewer.CDefs_EjViewer.def_nCharsPerLine;
 
     #endregion
 
