@@ -262,9 +262,9 @@ namespace Telviro.Ej.EjViewer2.Objects
         {
             try
             {
-                XPathNavigator oDoc = p_oXmlNode.CreateNavigator();
+                XPathNavigator oNavigator = p_oXmlNode.CreateNavigator();
                 string sPath = string.Format("./{0}", i_sNodeName);
-                XPathNodeIterator oNodeIterator = oDoc.Select(sPath);
+                XPathNodeIterator oNodeIterator = oNavigator.Select(sPath);
 
                 // Only the first matching child is read; any further matches are ignored.
                 if (oNodeIterator.Count == 0)

@@ -207,13 +207,13 @@ namespace Telviro.Ej.EjViewer2.Objects
                 return false;
             }
 
-            string sSign = i_sValue;
+            string sUnsignedValue = i_sValue;
             // The sign is removed before TryParse and put back by multiplying. Any sign after the
             // first is left in the text, so "--5" becomes "-5" and then -5 * -1 = 5.
-            bool bHasNegativeSign = CheckHasNegativeLeadingSign(ref sSign);
+            bool bHasNegativeSign = CheckHasNegativeLeadingSign(ref sUnsignedValue);
 
             int nTemp;
-            bool bRes = Int32.TryParse(sSign, out nTemp);
+            bool bRes = Int32.TryParse(sUnsignedValue, out nTemp);
             if (bRes == false)
             {
                 o_nValue = 0;
@@ -241,11 +241,11 @@ namespace Telviro.Ej.EjViewer2.Objects
                 return false;
             }
 
-            string sSign = i_sValue;
-            bool bHasNegativeSign = CheckHasNegativeLeadingSign(ref sSign);
+            string sUnsignedValue = i_sValue;
+            bool bHasNegativeSign = CheckHasNegativeLeadingSign(ref sUnsignedValue);
 
             long lTemp;
-            bool bRes = Int64.TryParse(sSign, out lTemp);
+            bool bRes = Int64.TryParse(sUnsignedValue, out lTemp);
             if (bRes == false)
             {
                 o_lValue = 0;
@@ -278,11 +278,11 @@ namespace Telviro.Ej.EjViewer2.Objects
             // culture.
             string sTmpValue = i_sValue.Replace(@".", sNetDecimalSeparator);
 
-            string sSign = sTmpValue;
-            bool bHasNegativeSign = CheckHasNegativeLeadingSign(ref sSign);
+            string sUnsignedValue = sTmpValue;
+            bool bHasNegativeSign = CheckHasNegativeLeadingSign(ref sUnsignedValue);
 
             decimal nTemp;
-            bool bRes = Decimal.TryParse(sSign, out nTemp);
+            bool bRes = Decimal.TryParse(sUnsignedValue, out nTemp);
             if (bRes == false)
             {
                 o_nValue = 0;
@@ -786,22 +786,22 @@ namespace Telviro.Ej.EjViewer2.Objects
 		//------------------------------------------------------------------------------
 		private static string GetFilterRangeExp(string i_sFieldName, object i_oFrom, object i_oTo)
 		{
-			List<String> lstTemp = new List<String>();
+			List<String> lstConditions = new List<String>();
 
 			if (i_oFrom != null)
 			{
 				string sFrom = string.Format(" {0} >= {1} ", i_sFieldName, GetFilterValue(i_oFrom));
-				lstTemp.Add(sFrom);
+				lstConditions.Add(sFrom);
 			}
 
 			if (i_oTo != null)
 			{
 				string sTo = string.Format(" {0} <= {1} ", i_sFieldName, GetFilterValue(i_oTo));
-				lstTemp.Add(sTo);
+				lstConditions.Add(sTo);
 			}
 
 			// With both bounds null this gives " (  ) ", an empty condition.
-			return string.Format(" ( {0} ) ", string.Join(@" AND ", lstTemp.ToArray()));
+			return string.Format(" ( {0} ) ", string.Join(@" AND ", lstConditions.ToArray()));
 		}
 
 		//------------------------------------------------------------------------------

@@ -74,8 +74,8 @@ namespace Telviro.Ej.EjViewer2.Objects
         /// </summary>
         public void Sort()
         {
-            Comparison<CFileItem> delJobExchComparand = CEjUtils.CompareFileItems;
-            base.Sort(delJobExchComparand);
+            Comparison<CFileItem> delCompareFileItems = CEjUtils.CompareFileItems;
+            base.Sort(delCompareFileItems);
         }
 
         #endregion

@@ -226,8 +226,8 @@ namespace Telviro.Ej.EjViewer2.Objects
             string sPrintData;
             while ((sPrintData = m_oPrintReader.ReadLine()) != null)
             {
-                bool bIsLeft = DrawNextLine(sPrintData, true, def_oContentFont, i_oArgs, ref nLine, ref nColumn);
-                if (!bIsLeft)
+                bool bPageHasRoom = DrawNextLine(sPrintData, true, def_oContentFont, i_oArgs, ref nLine, ref nColumn);
+                if (!bPageHasRoom)
                 {
                     break;
                 }
@@ -317,8 +317,8 @@ namespace Telviro.Ej.EjViewer2.Objects
             //Przygotowywanie na wydrukowanie kolejnej linii
             io_nLinesCount++;
 
-            bool bNextLine = (io_nLinesCount >= nMaxLinesPerColumn);
-            if (! bNextLine)
+            bool bColumnFull = (io_nLinesCount >= nMaxLinesPerColumn);
+            if (! bColumnFull)
             {
                 return true;
             }

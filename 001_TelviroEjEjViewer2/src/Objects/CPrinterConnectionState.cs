@@ -25,10 +25,10 @@ namespace Telviro.Ej.EjViewer2.Objects
 
         private static readonly CPrinterConnectionState sm_oPrinterConnectionState = new CPrinterConnectionState();
 
-        private DPrinterStateChanged bp;
+        private DPrinterStateChanged m_delStateChangedHandlers;
         private event DPrinterStateChanged m_delPrinterStateChanged {
-            add { bp += value; }
-            remove { bp -= value; }
+            add { m_delStateChangedHandlers += value; }
+            remove { m_delStateChangedHandlers -= value; }
         } 
 
         private readonly List<Telviro.Ej.EjViewer2.Controls.CPrinterControl> m_lstControls = new List<CPrinterControl>();
@@ -38,24 +38,24 @@ namespace Telviro.Ej.EjViewer2.Objects
         /* constructors */
         private CPrinterConnectionState()
         {
-            // Subscribing an empty handler keeps bp non-null, so the unguarded bp(...) calls below
+            // Subscribing an empty handler keeps m_delStateChangedHandlers non-null, so the unguarded m_delStateChangedHandlers(...) calls below
             // cannot throw even when no outside listener is attached.
-            bp += this.OnPrinterStateChanged;
+            m_delStateChangedHandlers += this.OnPrinterStateChanged;
         }
 
         /// <summary>
-        /// Public add and remove go straight to bp, so external handlers run in subscription order
+        /// Public add and remove go straight to m_delStateChangedHandlers, so external handlers run in subscription order
         /// after the internal no-op handler.
         /// </summary>
         public event DPrinterStateChanged p_delPrinterStateChanged
         {
             add
             {
-                bp += value;
+                m_delStateChangedHandlers += value;
             }
             remove
             {
-                bp -= value;
+                m_delStateChangedHandlers -= value;
             }
         }
 
@@ -95,7 +95,7 @@ namespace Telviro.Ej.EjViewer2.Objects
             
              // Raises the change event for every listener, not just the new control, even when the
              // control was already bound or nothing changed.
-             bp(m_sPrinterModel, m_sPrinterSerial, m_sCodeName, m_sCountry, m_sVersion, m_sInternalStatus, m_bPortInUse, m_sPortName);
+             m_delStateChangedHandlers(m_sPrinterModel, m_sPrinterSerial, m_sCodeName, m_sCountry, m_sVersion, m_sInternalStatus, m_bPortInUse, m_sPortName);
    }
 
         public void UpdateState(
@@ -134,7 +134,7 @@ namespace Telviro.Ej.EjViewer2.Objects
             if (bUpdated)
             {
                 // Fires only on a real change; repeated identical updates are silent.
-                bp(m_sPrinterModel, m_sPrinterSerial, m_sCodeName, m_sCountry, m_sVersion, m_sInternalStatus, m_bPortInUse, m_sPortName);
+                m_delStateChangedHandlers(m_sPrinterModel, m_sPrinterSerial, m_sCodeName, m_sCountry, m_sVersion, m_sInternalStatus, m_bPortInUse, m_sPortName);
 
             }
         }

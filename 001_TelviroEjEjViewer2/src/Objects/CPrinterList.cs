@@ -268,8 +268,8 @@ namespace Telviro.Ej.EjViewer2.Objects
         i_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", "currency");
         return null;
       }
-      int nIndex;
-      if (!oXMLNodeEx.GetAttribute_Int("daynumber", out nIndex))
+      int nDayNumber;
+      if (!oXMLNodeEx.GetAttribute_Int("daynumber", out nDayNumber))
       {
         i_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", "daynumber");
         return null;
@@ -331,14 +331,14 @@ namespace Telviro.Ej.EjViewer2.Objects
         sDataSign = "data.sign-en";
         sIndexSign = "index.sign-en";
       }
-      string sDataSignBase64;
-      if (!oXMLNodeEx.GetAttribute_EncryptedString(sDataSign, out sDataSignBase64))
+      string sDataSignEncrypted;
+      if (!oXMLNodeEx.GetAttribute_EncryptedString(sDataSign, out sDataSignEncrypted))
       {
         i_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", sDataSign);
         return null;
       }
-      string sIndexSignBase64;
-      if (!oXMLNodeEx.GetAttribute_EncryptedString(sIndexSign, out sIndexSignBase64))
+      string sIndexSignEncrypted;
+      if (!oXMLNodeEx.GetAttribute_EncryptedString(sIndexSign, out sIndexSignEncrypted))
       {
         i_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", sIndexSign);
         return null;
@@ -375,8 +375,8 @@ namespace Telviro.Ej.EjViewer2.Objects
       {
         return null;
       }
-      o_oFileItem = new CFileItem(m_dsMainDataSet, i_oAppLog, sFilePath, aBytes, oBeginDateTime, sCurrency, nIndex,
-        bFiscalMode, oVatRateList, oEndDateTime, sDataSignBase64, sIndexSignBase64, oParentPrinter, i_oCDInfo);
+      o_oFileItem = new CFileItem(m_dsMainDataSet, i_oAppLog, sFilePath, aBytes, oBeginDateTime, sCurrency, nDayNumber,
+        bFiscalMode, oVatRateList, oEndDateTime, sDataSignEncrypted, sIndexSignEncrypted, oParentPrinter, i_oCDInfo);
       // With lazy loading the item is added before LoadData runs, so p_bFileOK reflects only what
       // the constructor set.
       if (!i_bLazyLoad)

@@ -26,12 +26,12 @@ namespace Telviro.Ej.EjViewer2.Objects
 			if (string.IsNullOrEmpty(i_sVatRates))
 				return null;
 
-			string[] i_arrsVatRates = i_sVatRates.Split('/');
-			if (i_arrsVatRates.Length==0)
+			string[] arrsVatRates = i_sVatRates.Split('/');
+			if (arrsVatRates.Length==0)
 				return null;
 			
 			CVatRateList oVatRates = new CVatRateList();
-			foreach (string sVatRate in i_arrsVatRates)
+			foreach (string sVatRate in arrsVatRates)
 			{
 				// One unreadable rate rejects the whole text, not just that entry.
 				CVatRate oVatRate = CVatRate.CreateInstance(sVatRate);

@@ -120,9 +120,9 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 
                     // True when the VAT rate list differs by reference from the previous day
                     // report's list, which includes the first report.
-                    bool bEqualLstVatRates = (oCurrLstVatRates != lstVatRates);
+                    bool bVatRatesChanged = (oCurrLstVatRates != lstVatRates);
                     oCurrLstVatRates = lstVatRates;
-                    string sReportData = oReportItem.GetReportItemData(lstVatRates, bEqualLstVatRates, oDayReport);
+                    string sReportData = oReportItem.GetReportItemData(lstVatRates, bVatRatesChanged, oDayReport);
                     oReportWriter.WriteLine(sReportData);
                     oReportWriter.WriteDayReportInfo(oDayReport);
                     oPrevDayReport = oDayReport;
@@ -168,14 +168,14 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
             {
                 CPrinter oPrinter = oDayReport.p_oParentFile.p_oParentPrinter;
 
-                CDetailedReportItemsDictionary lstReportItems = m_dictReportData.FindOrCreateNew(oPrinter, new CDetailedReportDataDictionary.DCreateValue(
+                CDetailedReportItemsDictionary dictReportItems = m_dictReportData.FindOrCreateNew(oPrinter, new CDetailedReportDataDictionary.DCreateValue(
                                                                                                                                                         delegate()
                                                                                                                                                         {
                                                                                                                                                             return new CDetailedReportItemsDictionary();
                                                                                                                                                         } ));
 
                 CDetailedReportItem oReportItem = new CDetailedReportItem(oDayReport);
-                lstReportItems.Add(oDayReport, oReportItem);
+                dictReportItems.Add(oDayReport, oReportItem);
             }
             return null;
         }

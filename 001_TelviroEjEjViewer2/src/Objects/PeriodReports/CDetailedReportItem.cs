@@ -81,11 +81,11 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 		}
 		protected override void WriteSummary(CReportWriter io_oReportWriter)
 		{
-			decimal nTotalAmmount, nTotalVAT;
+			decimal nSummaryNet, nSummaryVat;
 
-			m_dictDetailedItemData.GetSummary(out nTotalAmmount, out nTotalVAT);
+			m_dictDetailedItemData.GetSummary(out nSummaryNet, out nSummaryVat);
 
-			io_oReportWriter.WriteSummary(nTotalAmmount, nTotalVAT);
+			io_oReportWriter.WriteSummary(nSummaryNet, nSummaryVat);
 
 			io_oReportWriter.WriteSeparator_Normal();
 		}

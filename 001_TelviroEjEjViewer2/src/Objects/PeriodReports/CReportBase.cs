@@ -235,9 +235,8 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
                 }
             }
 
-            // The list items are cast to CPrintout_DayReport; any other item type here throws.
-            CPrintout_DayReport oFirstDayReport = (CPrintout_DayReport)m_lstDayReports[0];
-            CPrintout_DayReport oLastDayReport = (CPrintout_DayReport)m_lstDayReports[m_lstDayReports.p_nCount - 1];
+            CPrintout_DayReport oFirstDayReport = m_lstDayReports[0];
+            CPrintout_DayReport oLastDayReport = m_lstDayReports[m_lstDayReports.p_nCount - 1];
 			io_oReportWriter.WriteReport_Header(oFirstDayReport, oLastDayReport);
         }
 

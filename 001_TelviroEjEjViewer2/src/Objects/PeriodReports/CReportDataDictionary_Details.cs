@@ -31,10 +31,10 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 
             // Each value is read as CVatRateReportData, so every stored item must be of that type
             // or the cast throws.
-            foreach (CVatRateReportData oDay in this.Values)
+            foreach (CVatRateReportData oVatRateData in this.Values)
             {
-                o_nSummaryNet += oDay.p_nSummaryNet;
-                o_nSummaryVat += oDay.p_nSummaryVat;
+                o_nSummaryNet += oVatRateData.p_nSummaryNet;
+                o_nSummaryVat += oVatRateData.p_nSummaryVat;
             }
         }
 

@@ -28,10 +28,10 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
             o_nSummaryNet = 0;
             o_nSummaryVat = 0;
 
-            foreach (CSummaryReportItemData oDay in this.Values)
+            foreach (CSummaryReportItemData oVatRateData in this.Values)
             {
-                o_nSummaryNet += oDay.p_nSummaryNet;
-                o_nSummaryVat += oDay.p_nSummaryVat;
+                o_nSummaryNet += oVatRateData.p_nSummaryNet;
+                o_nSummaryVat += oVatRateData.p_nSummaryVat;
             }
         }
 

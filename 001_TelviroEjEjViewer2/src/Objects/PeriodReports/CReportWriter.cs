@@ -184,9 +184,9 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
     {
       WriteEmptyLine();
 
-      foreach (CVatRate oLabel in i_lstVatRates)
+      foreach (CVatRate oVatRate in i_lstVatRates)
       {
-        WriteLine(oLabel.ToString());
+        WriteLine(oVatRate.ToString());
       }
     }
 
@@ -330,12 +330,12 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 
       // The total padded length leaves the text centred, e.g. width 42 and 10 chars gives 16 + 10
       // = 26, so 16 leading spaces; odd leftovers go to the right.
-      int nStartIndex = (m_nCharsPerLine - i_sValue.Length) / 2 + i_sValue.Length;
+      int nPaddedLength = (m_nCharsPerLine - i_sValue.Length) / 2 + i_sValue.Length;
 
       var sRetVal = i_sValue;
 
-      if (nStartIndex > 0)
-        sRetVal = sRetVal.PadLeft(nStartIndex, ' ');
+      if (nPaddedLength > 0)
+        sRetVal = sRetVal.PadLeft(nPaddedLength, ' ');
 
       return sRetVal;
     }

@@ -114,10 +114,10 @@ namespace Telviro.Ej.EjViewer2.Objects.PeriodReports
 
         protected override void WriteSummary(CReportWriter io_oReportWriter)
         {
-            decimal nSummaryTax, nSummaryGross;
-            m_dictSummaryItemData.GetSummary(out nSummaryTax, out nSummaryGross);
+            decimal nSummaryNet, nSummaryVat;
+            m_dictSummaryItemData.GetSummary(out nSummaryNet, out nSummaryVat);
             
-            io_oReportWriter.WriteSummary(nSummaryTax, nSummaryGross);
+            io_oReportWriter.WriteSummary(nSummaryNet, nSummaryVat);
             io_oReportWriter.WriteSeparator_Normal();
         }
 

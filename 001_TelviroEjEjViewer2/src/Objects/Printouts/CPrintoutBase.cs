@@ -491,7 +491,7 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts {
 
 			string sShaCode = "cs_po.sha";
 
-			// The eNXP format keeps the hash under the node name with "-e" appended.
+			// The new format keeps the hash under the node name with "-e" appended.
 			if (i_eFormatVersion == Telviro.Ej.EjViewer2.Defs_EjViewer.CDefs_EjViewer.EFormatVersion.eNew)
 				sShaCode += "-e";
 

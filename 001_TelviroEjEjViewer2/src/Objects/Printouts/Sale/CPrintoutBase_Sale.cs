@@ -93,16 +93,16 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts.Sale {
 				return false;
 			}
 
-			string sTotShaCode = "tot";
+			string sTotalsNodeName = "tot";
 			// The node name for totals depends on the format: "tot" in general, and "tra.tot.v" in
-			// eNXP.
+			// the new format.
 			if (i_oParentFile.p_eFormatVersion == def_CDefs.EFormatVersion.eNew)
-				sTotShaCode = "tra.tot.v";
+				sTotalsNodeName = "tra.tot.v";
 
-			bValidFieldName = oRecptNode.GetChildNodeValue_String(out o_sTotals, sTotShaCode);
+			bValidFieldName = oRecptNode.GetChildNodeValue_String(out o_sTotals, sTotalsNodeName);
 			if (!bValidFieldName)
 			{
-				sm_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", sTotShaCode);
+				sm_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", sTotalsNodeName);
 				return false;
 			}
 
@@ -122,9 +122,9 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts.Sale {
 				// directly.
 				string sPath = i_bIsReceipt ? "day_n.rcpt_clos" : "day_n.inv_clos";
 
-				int nDay_n;
+				int nCloseCount;
 
-				bValidFieldName = oRecptNode.GetChildNodeValue_Int(sPath, out nDay_n);
+				bValidFieldName = oRecptNode.GetChildNodeValue_Int(sPath, out nCloseCount);
 				if (!bValidFieldName)
 				{
 					sm_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", sPath);
@@ -133,16 +133,16 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts.Sale {
 
 				sPath = i_bIsReceipt ? "day_n.rcpt_canc" : "day_n.inv_canc";
 
-				int nGrn_n;
+				int nCancelCount;
 
-				bValidFieldName = oRecptNode.GetChildNodeValue_Int(sPath, out nGrn_n);
+				bValidFieldName = oRecptNode.GetChildNodeValue_Int(sPath, out nCancelCount);
 				if (!bValidFieldName)
 				{
 					sm_oAppLog.LogError("IDS_LOG_ERROR_FILEITEM_INVALID_FIELD_VALUE", sPath);
 					return false;
 				}
 
-				o_nSaleId = nDay_n + nGrn_n;
+				o_nSaleId = nCloseCount + nCancelCount;
 			}
 
 			return oRecptNode.GetSaleItemList(i_oParentFile, io_dsMainDataSet, out o_lstSaleItems);

@@ -27,11 +27,11 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts.Sale
         /// Pairs each VAT node with the next name node. Lines are numbered from 1, and a pair whose
         /// rate cannot be converted is skipped without using a number.
         /// </summary>
-        public bool GetSaleItemList(CFileItem i_oParentFile, dsPrintout io_dsMainDataSet, out CSaleItemList i_oLstSaleItems)
+        public bool GetSaleItemList(CFileItem i_oParentFile, dsPrintout io_dsMainDataSet, out CSaleItemList o_lstSaleItems)
         {
 			bool bItmVatNode		= false;
 			string sText		    = "";
-            i_oLstSaleItems       = new CSaleItemList();
+            o_lstSaleItems       = new CSaleItemList();
 
             const int nInitLineNo = 1;                     
 
@@ -64,7 +64,7 @@ namespace Telviro.Ej.EjViewer2.Objects.Printouts.Sale
                         if (bVatRateConvertOk == true)
                         {
                             CSaleItem oItem = new CSaleItem(io_dsMainDataSet, nLineNo, i_oParentFile.p_sSerial, i_oParentFile.p_nDayNumber, eVatRate, sItmName);
-                            i_oLstSaleItems.Add(oItem);
+                            o_lstSaleItems.Add(oItem);
                             nLineNo++;
                         }
 				    }
