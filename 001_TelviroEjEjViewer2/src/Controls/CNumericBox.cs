@@ -182,40 +182,40 @@ namespace Telviro.Ej.EjViewer2.Controls
                 return;
             }
 
-            StringBuilder sbIntegerPart = new StringBuilder();
+            StringBuilder sbFilteredText = new StringBuilder();
             //Review all chars from input text
             foreach (char cChar in sInputText)
             {
                 //If character is a digit, it is OK !
                 if (IsValidChar(cChar) == true)
                 {
-                    sbIntegerPart.Append(cChar);
+                    sbFilteredText.Append(cChar);
                 }
                 else
                 {
                     if (p_bAllowDecimalSepatrator == true && cChar == m_cDecimalSeparator)
                     {
-                        string sIntegerPart = sbIntegerPart.ToString();
+                        string sFilteredSoFar = sbFilteredText.ToString();
                         // Only the first separator is kept; any later ones are dropped.
-                        if (sIntegerPart.IndexOf(m_cDecimalSeparator) == -1)
+                        if (sFilteredSoFar.IndexOf(m_cDecimalSeparator) == -1)
                         {
-                            sbIntegerPart.Append(cChar);
+                            sbFilteredText.Append(cChar);
                         }
                     }
                 }
             }
 
-            string sString = sbIntegerPart.ToString();
+            string sFilteredText = sbFilteredText.ToString();
 
             if (p_bAllowDecimalSepatrator == true && m_nDecimalPrecision > 0)
             {
-                int nIndex = sString.IndexOf(m_cDecimalSeparator);
+                int nIndex = sFilteredText.IndexOf(m_cDecimalSeparator);
                 if (nIndex != -1)
                 {
                     int nEndIndex = nIndex + m_nDecimalPrecision + 1;
-                    if (sString.Length > nEndIndex)
+                    if (sFilteredText.Length > nEndIndex)
                     {
-                        sString = sString.Substring(0, nEndIndex);
+                        sFilteredText = sFilteredText.Substring(0, nEndIndex);
                     }
                 }
             }
@@ -226,10 +226,10 @@ namespace Telviro.Ej.EjViewer2.Controls
 
             //Check if string != Integer or Decimal Part
             //If true, change string
-            if (sString != sInputText)
+            if (sFilteredText != sInputText)
             {
                 //Correct enter character
-                Text = sString;
+                Text = sFilteredText;
 
                 //Change caret position
                 if (string.IsNullOrEmpty(Text) == false)

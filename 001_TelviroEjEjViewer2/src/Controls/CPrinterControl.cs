@@ -298,29 +298,29 @@ namespace Telviro.Ej.EjViewer2.Controls
 			using (CPortConfigForm frmPortConfig = new CPortConfigForm(
 				this.m_oLogic.p_oExceptionFilter, this.m_oLogic.p_oMessageChannel, this.m_oLogic))
 			{
-				DialogResult oRes = frmPortConfig.ShowDialog();
+				frmPortConfig.ShowDialog();
 			}//using
 		}//OnPortConfig_Click
 
 		private void OnInitOrClose(object i_oSender, EventArgs i_oArgs)
 		{
-			string sPrinterModel;
-			string sFirmware;
-			string sInternalStatus;
-			string sStandardErrorCodeName;
-			string sState;
+			string sCodeName;
 			string sCountry;
-			DateTime? poFirmwareDate;
+			string sPrinterModel;
+			string sVersion;
+			string sInternalStatus;
+			string sPrinterSerial;
+			DateTime? tmWriteTime;
 
-			CMessage oSignal = this.m_oLogic.OnInit_Close(GetSelectedPortInfo(), this.m_oStopEvent, out sPrinterModel, out sFirmware,
-				out sInternalStatus, out sStandardErrorCodeName, out sState, out sCountry, out poFirmwareDate);
-			if (oSignal != null)
+			CMessage oMessage = this.m_oLogic.OnInit_Close(GetSelectedPortInfo(), this.m_oStopEvent, out sCodeName, out sCountry,
+				out sPrinterModel, out sVersion, out sInternalStatus, out sPrinterSerial, out tmWriteTime);
+			if (oMessage != null)
 			{
-				this.p_oMessageChannel.ShowMessage(oSignal);
+				this.p_oMessageChannel.ShowMessage(oMessage);
 			}//if
 			// The state is refreshed after every attempt, whether it succeeded or failed, using
 			// the port-open flag and port name taken from the logic.
-			this.p_oPrinterState.UpdateState(sInternalStatus, sCountry, sPrinterModel, sFirmware, sStandardErrorCodeName, sState,
+			this.p_oPrinterState.UpdateState(sPrinterModel, sPrinterSerial, sCodeName, sCountry, sVersion, sInternalStatus,
 				this.m_oLogic.p_bPortOpened, this.m_oLogic.p_oSerialPortConfig.p_sPortName);
 		}//OnInitOrClose
 

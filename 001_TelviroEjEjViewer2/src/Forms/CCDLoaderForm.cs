@@ -51,11 +51,11 @@ namespace Telviro.Ej.EjViewer2.Forms
             // makes the form 150 pixels shorter.
             if (m_oLogic.p_eFormatVersion == CDefs_EjViewer.EFormatVersion.eOld)
             {
-                float fSize = m_tlpContent.RowStyles[0].Height + m_tlpContent.RowStyles[2].Height;
+                float fCollapsedHeight = m_tlpContent.RowStyles[0].Height + m_tlpContent.RowStyles[2].Height;
                 m_tlpContent.RowStyles[0].Height = 0;
                 m_tlpContent.RowStyles[2].Height = 0;
 
-                this.Height = this.Height - (int)fSize;
+                this.Height = this.Height - (int)fCollapsedHeight;
             }
             else
             {

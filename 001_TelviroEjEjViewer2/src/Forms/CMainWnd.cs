@@ -90,7 +90,7 @@ namespace Telviro.Ej.EjViewer2.Forms
         /// Конструктор класса.
         /// </summary>
         /// <param name="i_eFormatVersion">Формат ЭЖ.</param>
-        /// <param name="i_sInitIndexPath">Строка, содержащая путь до каталога с индексом или до файла EJProtocolIndex.dat</param>
+        /// <param name="i_sInitIndexPath">Строка, содержащая путь до каталога с индексом или до файла index.xml</param>
         /// <param name="i_bIsRunningFromCDROMDrive">
         /// Флаг эмулирующий запуск из CDROM диска.
         /// Необходим для отладки, когда фактический запуск программы из каталога "EJViewer2_full_windows.zip (дата_созданаия)\EJViewer2",
@@ -182,7 +182,7 @@ namespace Telviro.Ej.EjViewer2.Forms
 
         private void ReadCDData(CDefs_EjCommon.DSetProgressCallBack i_delProgressCallback)
         {
-            bool l_bLazyLoad;
+            bool l_bSignaturesOK;
             string l_sPath;
             // A bad start path is fatal: the message is shown and the form closes before any
             // reading begins.
@@ -195,13 +195,13 @@ namespace Telviro.Ej.EjViewer2.Forms
             }
 
             m_sRootPath = p_sStatus = l_sPath;
-            // Lazy loading is always requested; the value CLogic actually applies comes back in
-            // l_bLazyLoad and is not stored back into m_bLazyLoad.
+            // Lazy loading is always requested; whether the signatures are OK comes back in
+            // l_bSignaturesOK and is not used here.
             m_bLazyLoad = true;
 
             bool l_bNeedClose;
             l_oResult = m_oLogic.ReadCDData(l_sPath, null, true, m_bLazyLoad, i_delProgressCallback,
-                                                      out m_oCurrentCDInfo, out l_bNeedClose, out l_bLazyLoad);
+                                                      out m_oCurrentCDInfo, out l_bNeedClose, out l_bSignaturesOK);
             // A read error closes the form only when CLogic sets l_bNeedClose; otherwise the
             // history is still read and the viewer opens with whatever data was loaded.
             if (l_oResult != null)
@@ -387,7 +387,7 @@ namespace Telviro.Ej.EjViewer2.Forms
             }
 
             // The path exists here, so it is either a folder, used as it is, or a file, whose
-            // folder is used. For example, a path ending in EJProtocolIndex.dat gives the folder
+            // folder is used. For example, a path ending in index.xml gives the folder
             // that holds that file.
             FileAttributes l_eFileAttributes = File.GetAttributes(l_sInitPath);
 
@@ -603,9 +603,9 @@ namespace Telviro.Ej.EjViewer2.Forms
                 // the view is rebuilt only when the dialog really changed the type selection.
                 string l_sPrintoutTypeFilter = m_oPrintoutFilter.p_oPrintoutTypesFilter.GetPrintoutTypeFilter();
 
-                var l_Result = l_oPrintoutFilterForm.ShowDialog();
+                var l_eResult = l_oPrintoutFilterForm.ShowDialog();
 
-                if (l_Result != DialogResult.OK)
+                if (l_eResult != DialogResult.OK)
                 {
                     return;
                 }
@@ -739,15 +739,15 @@ namespace Telviro.Ej.EjViewer2.Forms
 
         private void AfterItemSelect_Prv()
         {
-            bool l_bNewPrintoutsFound;
-            m_oPrintoutFilter.RefreshPrintoutsView(p_bFilterEnabled, m_sLastSerial, m_nLastDayNumber, m_sLastLabel, out l_bNewPrintoutsFound);
+            bool l_bFilterChanged;
+            m_oPrintoutFilter.RefreshPrintoutsView(p_bFilterEnabled, m_sLastSerial, m_nLastDayNumber, m_sLastLabel, out l_bFilterChanged);
             // With "show all" checked the whole filtered text is redrawn; otherwise the preview
-            // changes only when the refresh reports new printouts.
+            // changes only when the refresh reports a changed filter.
             if (p_bShowAllPrintouts)
             {
                 ShowAllPrintoutsByFilter();
             }
-            else if (l_bNewPrintoutsFound)
+            else if (l_bFilterChanged)
             {
                 SelectedPrintoutChangedPrv();
             }
@@ -888,8 +888,8 @@ namespace Telviro.Ej.EjViewer2.Forms
 
             using (CSearchForm l_oForm = new CSearchForm(p_oExceptionFilter, p_oMessageChannel, m_oApplicationLogCore, m_oLogic, m_oPrintoutFilter, p_bFilterEnabled, m_bLazyLoad))
             {
-                var l_Result = l_oForm.ShowDialog();
-                if (l_Result != DialogResult.OK) { return; }
+                var l_eResult = l_oForm.ShowDialog();
+                if (l_eResult != DialogResult.OK) { return; }
 
                 p_bFilterEnabled = l_bWasFilterEnabled;
 
@@ -916,7 +916,7 @@ namespace Telviro.Ej.EjViewer2.Forms
         {
             using (CHistoryForm l_oForm = new CHistoryForm(p_oExceptionFilter, p_oMessageChannel, m_oUIDEjViewer))
             {
-                var l_Result = l_oForm.ShowDialog();
+                l_oForm.ShowDialog();
             }
         }
 
@@ -930,7 +930,7 @@ namespace Telviro.Ej.EjViewer2.Forms
         {
             using (CPeriodReportForm l_oPeriodReportForm = new CPeriodReportForm(p_oExceptionFilter, p_oMessageChannel, m_oLogic, m_oStopEvent, m_bLazyLoad))
             {
-                var l_Result = l_oPeriodReportForm.ShowDialog();
+                l_oPeriodReportForm.ShowDialog();
             }
         }
 

@@ -184,39 +184,39 @@ namespace Telviro.Ej.EjViewer2.Forms
         /// </summary>
         private bool GetSelectedPrintersPrv(out CPrinterList o_lstPrinters)
         {
-            CPrinterList lst = new CPrinterList();
+            CPrinterList lstPrinters = new CPrinterList();
 
-            foreach (DataRowView rw in m_lschkPrinters.CheckedItems)
+            foreach (DataRowView oRowView in m_lschkPrinters.CheckedItems)
             {
-                if (rw == null)
+                if (oRowView == null)
                 {
                     continue;
                 }
 
-                dsPrintout.EJ_PrinterRow row = rw.Row as dsPrintout.EJ_PrinterRow;
+                dsPrintout.EJ_PrinterRow oPrinterRow = oRowView.Row as dsPrintout.EJ_PrinterRow;
 
-                if (row == null)
+                if (oPrinterRow == null)
                 {
                     continue;
                 }
 
-                CPrinter oPrinter = row.p_oPrinter;
+                CPrinter oPrinter = oPrinterRow.p_oPrinter;
 
                 if (oPrinter == null)
                 {
                     continue;
                 }
 
-                lst.Add(oPrinter);
+                lstPrinters.Add(oPrinter);
             }
 
-            if (lst.Count == 0)
+            if (lstPrinters.Count == 0)
             {
                 o_lstPrinters = null;
                 return false;
             }
 
-            o_lstPrinters = lst;
+            o_lstPrinters = lstPrinters;
 
             return true;
         }
@@ -490,9 +490,9 @@ namespace Telviro.Ej.EjViewer2.Forms
         {
             lock (p_oLockThreadObject)
             {
-                CPrinterList lst = i_oPrinterList as CPrinterList;
+                CPrinterList lstPrinters = i_oPrinterList as CPrinterList;
 
-                if (lst == null)
+                if (lstPrinters == null)
                 {
                     return;
                 }
@@ -501,7 +501,7 @@ namespace Telviro.Ej.EjViewer2.Forms
 
                 m_oLogic.UnbindDataSourceFromControls();
 
-                CMessage oMessage = lst.LoadData(SetProgressValue);
+                CMessage oMessage = lstPrinters.LoadData(SetProgressValue);
 
                 if (oMessage != null)
                 {
@@ -518,9 +518,9 @@ namespace Telviro.Ej.EjViewer2.Forms
 
         private void LoadHistory()
         {
-            string sRangeFrom, sRangeTo;
+            string sLabelsFilter, sReportFilter;
 
-            CMessage oMessage = m_oLogic.GetLabelsFilter_PeriodReport(this, out sRangeFrom, out sRangeTo);
+            CMessage oMessage = m_oLogic.GetLabelsFilter_PeriodReport(this, out sLabelsFilter, out sReportFilter);
 
             if (oMessage != null)
             {
@@ -530,11 +530,11 @@ namespace Telviro.Ej.EjViewer2.Forms
 
             // The report is built and printed only when the loader dialog closes with OK.
             // Cancelling or failing there prints nothing.
-            using (CCDLoaderForm loaderForm = new CCDLoaderForm(p_oExceptionFilter, p_oMessageChannel, m_oLogic, m_oStopEvent, sRangeFrom, sRangeTo))
+            using (CCDLoaderForm loaderForm = new CCDLoaderForm(p_oExceptionFilter, p_oMessageChannel, m_oLogic, m_oStopEvent, sLabelsFilter, sReportFilter))
             {
                 if (loaderForm.ShowDialog() == DialogResult.OK)
                 {
-                    CreateAndPrintReport(sRangeTo);
+                    CreateAndPrintReport(sReportFilter);
                 }
             }
         }

@@ -69,13 +69,13 @@ namespace Telviro.Ej.EjViewer2.Forms
       }
       List<int> l_lstVatRates = new List<int>();
       int l_nVatRate;
-      foreach (System.Data.DataRowView l_oVatRate in m_lsbxVatRate.SelectedItems)
+      foreach (System.Data.DataRowView l_oRowView in m_lsbxVatRate.SelectedItems)
       {
-        if (l_oVatRate != null)
+        if (l_oRowView != null)
         {
           // The ValueMember column "VatRateId" is unboxed straight to int, so it must be an int
           // column.
-          l_nVatRate = (int)l_oVatRate.Row[m_lsbxVatRate.ValueMember];
+          l_nVatRate = (int)l_oRowView.Row[m_lsbxVatRate.ValueMember];
           l_lstVatRates.Add(l_nVatRate);
         }
       }
@@ -181,11 +181,11 @@ namespace Telviro.Ej.EjViewer2.Forms
     private bool GetSelectedPrintersPrv(out CPrinterList o_lstPrinters)
     {
       CPrinterList l_lstPrinterList = new CPrinterList();
-      foreach (System.Data.DataRowView l_DrView in m_lschkPrinters.CheckedItems)
+      foreach (System.Data.DataRowView l_oRowView in m_lschkPrinters.CheckedItems)
       {
-        if (l_DrView != null)
+        if (l_oRowView != null)
         {
-          var l_oRow = l_DrView.Row as dsPrintout.EJ_PrinterRow;
+          var l_oRow = l_oRowView.Row as dsPrintout.EJ_PrinterRow;
           if (l_oRow != null)
           {
             var l_oPrinter = l_oRow.p_oPrinter;
@@ -263,14 +263,14 @@ namespace Telviro.Ej.EjViewer2.Forms
       int l_nVatRate;
       foreach (int l_nSelectedVat in l_lstSelectedVatRates)
       {
-        foreach (System.Data.DataRowView l_drV in m_lsbxVatRate.Items)
+        foreach (System.Data.DataRowView l_oRowView in m_lsbxVatRate.Items)
         {
-          if (l_drV != null)
+          if (l_oRowView != null)
           {
-            l_nVatRate = (int)l_drV.Row[m_lsbxVatRate.ValueMember];
+            l_nVatRate = (int)l_oRowView.Row[m_lsbxVatRate.ValueMember];
             if (l_nSelectedVat == l_nVatRate)
             {
-              m_lsbxVatRate.SelectedItems.Add(l_drV);
+              m_lsbxVatRate.SelectedItems.Add(l_oRowView);
               break;
             }
           }
@@ -301,10 +301,10 @@ namespace Telviro.Ej.EjViewer2.Forms
           System.Data.DataRowView l_oDataRowView = m_lschkPrinters.Items[l_nPrinterIndex] as System.Data.DataRowView;
           if (l_oDataRowView != null)
           {
-            dsPrintout.EJ_PrinterRow l_Drow = l_oDataRowView.Row as dsPrintout.EJ_PrinterRow;
+            dsPrintout.EJ_PrinterRow l_oPrinterRow = l_oDataRowView.Row as dsPrintout.EJ_PrinterRow;
             // Printers are matched by reference, not by value. Only the same CPrinter instances
             // held by the data set rows get re-checked.
-            if ((object)l_oPrinter == (object)l_Drow.p_oPrinter)
+            if ((object)l_oPrinter == (object)l_oPrinterRow.p_oPrinter)
             {
               m_lschkPrinters.SetItemChecked(l_nPrinterIndex, true);
               break;
@@ -551,10 +551,10 @@ namespace Telviro.Ej.EjViewer2.Forms
         Invoke(new DSimpleCallBack(ClosePrv));
         return;
       }
-      bool l_bNotifyUser;
+      bool l_bFilterChanged;
       // If refreshing returns a message, the dialog stays open with DialogResult unset, so the
       // user can correct the search.
-      CMessage l_oMessage = m_oFilter.RefreshPrintoutsView_BySearchParams(m_bFilterActive, this, out l_bNotifyUser);
+      CMessage l_oMessage = m_oFilter.RefreshPrintoutsView_BySearchParams(m_bFilterActive, this, out l_bFilterChanged);
       if (l_oMessage != null)
       {
         p_oMessageChannel.ShowMessage(l_oMessage);

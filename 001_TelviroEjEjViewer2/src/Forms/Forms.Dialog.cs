@@ -51,7 +51,7 @@ namespace Telviro.Ej.EjViewer2.Forms
             m_grdHistory.SetColumnStyle("EndDateTime", "IDS_LABEL_HistoryGrid__ColumnName_EndDateTime_Text", "", 120, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.DateTime, "EJ_History", "EndDateTime", true, "", false, "yyyy-MM-dd HH:mm:ss");
             m_grdHistory.SetColumnStyle("PrintoutId", "IDS_LABEL_HistoryGrid__ColumnName_PrintoutId_Text", "", 70, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.String, "EJ_History", "PrintoutId");
             m_grdHistory.SetColumnStyle("Status", "IDS_LABEL_HistoryGrid__ColumnName_Status_Text", "", 60, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.String, "EJ_History", "Status");
-            // The Sales column is added only for the E870_PL04 format version. For any other
+            // The Sales column is added only for the old format. For any other
             // version the grid has no Sales column, and Label follows Status directly.
             if (this.m_oUIDEjViewer.p_eFormatVersion == Defs_EjViewer.CDefs_EjViewer.EFormatVersion.eOld)
                 m_grdHistory.SetColumnStyle("Sales", "IDS_LABEL_HistoryGrid__ColumnName_Sales_Text", "", 100, true, true, true, HorizontalAlignment.Right, Common.CommonControls.Controls.CDataGridTableStyleEx.EDataGridColumnType.String, "EJ_History", "Sales");            
