@@ -45,14 +45,14 @@ namespace Telviro.Ej.EjViewer2
                     DataRow drOldRow;
                     string sFilter;
                     bool bIsDuplicate;
-                    bool bRemoveOk = GetRowToRemove(i_dtTable, i_drNewRow, out drOldRow, out sFilter, out bIsDuplicate);
+                    bool bOldRowFound = GetRowToRemove(i_dtTable, i_drNewRow, out drOldRow, out sFilter, out bIsDuplicate);
                     // First add log message.
                     string sMsgKey = i_bReplaceExistingRow
                         ? "IDS_Error_RowExists_ReplaceData"
                         : "IDS_Error_RowExists";
                     this.m_oAppLog.LogError(sMsgKey, i_dtTable.TableName, sFilter, cex.Message);
 
-                    if (bRemoveOk)
+                    if (bOldRowFound)
                     {
                         // Check if we must replace.
                         if (i_bReplaceExistingRow)

@@ -11,13 +11,13 @@ namespace Telviro.Ej.EjViewer2
         {
             // The list includes this process, so a count above 1 means another copy is already
             // running; the program then exits with -1.
-            Process[] arrNetworkAccessSchd = Process.GetProcesses();
+            Process[] arrProcesses = Process.GetProcesses();
 
             int nCountProc = 0;
 
-            foreach (Process proc in arrNetworkAccessSchd)
+            foreach (Process oProcess in arrProcesses)
             {
-                if (proc.ProcessName == "EjViewer2")
+                if (oProcess.ProcessName == "EjViewer2")
                 {
                     nCountProc++;
                 }

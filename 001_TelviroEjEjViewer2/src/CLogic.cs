@@ -1108,7 +1108,7 @@ namespace Telviro.Ej.EjViewer2 {
             EResponseCode eResponseCode;
             string sErrorMessage;
             CDefs_EjPrinter.EResultCode eRetCode_Init =
-                    i_oPrinterDriver.InitConnection(20000, 10,
+                    i_oPrinterDriver.InitConnection(CDefs_EjViewer.def_nExecutionTimeout, CDefs_EjViewer.def_nLogLevel,
                                                     i_oSerialPortConfig.p_sPortName, i_oSerialPortConfig.p_nBaudRate,
                                                     i_oSerialPortConfig.p_eParity, i_oSerialPortConfig.p_nDataBits, i_oSerialPortConfig.p_eStopBits, i_oSerialPortConfig.p_eHandshake,
                                                     i_oSerialPortConfig.p_nWriteTimeout, i_oSerialPortConfig.p_nReadTimeout, i_oStopEvent,

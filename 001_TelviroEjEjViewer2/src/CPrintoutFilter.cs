@@ -300,17 +300,17 @@ namespace Telviro.Ej.EjViewer2
         //
         private string GetPrintoutIdConditional(ISearch i_oSearchInterface)
         {
-            bool bResult;
+            bool bPrintoutIdConditionPresent;
             //*------------------------------------------------
             // číslo účtenky
-            bResult = i_oSearchInterface.GetPrintoutRange(out m_oSearchData_Temp.m_nPrintoutId_From, out m_oSearchData_Temp.m_nPrintoutId_To, out m_oSearchData_Temp.m_bPrintoutRange);
+            bPrintoutIdConditionPresent = i_oSearchInterface.GetPrintoutRange(out m_oSearchData_Temp.m_nPrintoutId_From, out m_oSearchData_Temp.m_nPrintoutId_To, out m_oSearchData_Temp.m_bPrintoutRange);
             // Seeded with " 1=1 " so each later condition can start with AND. The method therefore
             // never returns an empty string.
             StringBuilder oConditionStr = new StringBuilder(" 1=1 ");
 
             // When the id is not a range, only the From value is used, as an exact PrintoutId
             // match.
-            if (bResult)
+            if (bPrintoutIdConditionPresent)
             {
                 if (m_oSearchData_Temp.m_bPrintoutRange)
                 {
@@ -346,9 +346,9 @@ namespace Telviro.Ej.EjViewer2
             {
                 // The selected ids are joined for an IN list; for example, ids 1 and 3 give "1,
                 // 3".
-                string varRateExpr = string.Join(", ", m_oSearchData_Temp.m_lstSelectedVatRates.ConvertAll<String>(Convert.ToString).ToArray());
+                string sVatRateExpr = string.Join(", ", m_oSearchData_Temp.m_lstSelectedVatRates.ConvertAll<String>(Convert.ToString).ToArray());
                 // nemůžu dotazovat se na VatRate, protože dataset se mi tam nevleze (je tam jen 200 na Printout_Item)
-                oConditionStr.AppendFormat(" AND VatRateId IN ({0}) ", varRateExpr);
+                oConditionStr.AppendFormat(" AND VatRateId IN ({0}) ", sVatRateExpr);
             }
             //*------------------------------------------------
             // název artiklu - musím zvlášť? ještě myslím není ok, ale asi nemám lepší nápad
@@ -362,19 +362,19 @@ namespace Telviro.Ej.EjViewer2
                 return sCommonCondition;
             }
 
-            DataRow[] drarrPrintouts = m_dsMainDataSet.EJ_SaleItem.Select(sCommonCondition);
+            DataRow[] drarrSaleItems = m_dsMainDataSet.EJ_SaleItem.Select(sCommonCondition);
             // nevyhovuje ani jedna
-            if (drarrPrintouts == null || drarrPrintouts.Length == 0)
+            if (drarrSaleItems == null || drarrSaleItems.Length == 0)
             {
                 // " 1=0 " matches no row. It keeps the search part non-empty, so the search yields
                 // an empty result instead of being dropped.
                 return " 1=0 ";
             }
-            return GetFilterByArticleName(drarrPrintouts);
+            return GetFilterByArticleName(drarrSaleItems);
         }
         //*----------------------------------------------
         //
-        private string GetFilterByArticleName(DataRow[] i_drarrPrintouts)
+        private string GetFilterByArticleName(DataRow[] i_drarrSaleItems)
         {
             CBrinemexDictionary<string, CBrinemexDictionary<int, List<int>>> oPrintoutIdDictionary;
             oPrintoutIdDictionary = new CBrinemexDictionary<string, CBrinemexDictionary<int, List<int>>>(10);
@@ -386,7 +386,7 @@ namespace Telviro.Ej.EjViewer2
                 sArticleName = CEjCommonUtils.BIN2ASCII64(sArticleName); 
             }
 
-            foreach (DataRow drItem in i_drarrPrintouts)
+            foreach (DataRow drItem in i_drarrSaleItems)
             {
                 dsPrintout.EJ_SaleItemRow oSaleItemRow = (dsPrintout.EJ_SaleItemRow)drItem;
                 // Sale items from printers not selected in the form are ignored, even though the
@@ -395,10 +395,10 @@ namespace Telviro.Ej.EjViewer2
 
                 // The text is wrapped in wildcards and matched ignoring case, so "milk" also finds
                 // "Skim MILK 1l".
-                string sEJ_SaleItemArticleName = string.Format("*{0}*", sArticleName);
-                CWildcardSearch oRegex = new CWildcardSearch(sEJ_SaleItemArticleName, RegexOptions.IgnoreCase);
-                bool bTest = oRegex.IsMatch(oSaleItemRow.ArticleName);
-                if (bTest)
+                string sArticleNamePattern = string.Format("*{0}*", sArticleName);
+                CWildcardSearch oWildcardSearch = new CWildcardSearch(sArticleNamePattern, RegexOptions.IgnoreCase);
+                bool bArticleNameMatches = oWildcardSearch.IsMatch(oSaleItemRow.ArticleName);
+                if (bArticleNameMatches)
                 {
                     // Matches are grouped as serial → day → printout ids, because a printout id
                     // alone does not identify a printout across printers and days.
@@ -420,14 +420,14 @@ namespace Telviro.Ej.EjViewer2
             }
 
             List<string> lstResult = new List<string>();
-            foreach (KeyValuePair<string, CBrinemexDictionary<int, List<int>>> oPair1 in oPrintoutIdDictionary)
+            foreach (KeyValuePair<string, CBrinemexDictionary<int, List<int>>> oSerialPair in oPrintoutIdDictionary)
             {
-                CBrinemexDictionary<int, List<int>> oDayNumberDictionary = oPair1.Value;
+                CBrinemexDictionary<int, List<int>> oDayNumberDictionary = oSerialPair.Value;
                 List<string> lstInSerialAndDayNumber = new List<string>();
-                foreach (KeyValuePair<int, List<int>> oPair2 in oDayNumberDictionary)
+                foreach (KeyValuePair<int, List<int>> oDayNumberPair in oDayNumberDictionary)
                 {
-                    string sInSerialAndIds = string.Join(", ", oPair2.Value.ConvertAll<String>(Convert.ToString).ToArray());
-                    string sInSerialAndDayNumber = string.Format("(DayNumber = {0} AND PrintoutId IN ({1}) )", oPair2.Key, sInSerialAndIds);
+                    string sInSerialAndIds = string.Join(", ", oDayNumberPair.Value.ConvertAll<String>(Convert.ToString).ToArray());
+                    string sInSerialAndDayNumber = string.Format("(DayNumber = {0} AND PrintoutId IN ({1}) )", oDayNumberPair.Key, sInSerialAndIds);
                     lstInSerialAndDayNumber.Add(sInSerialAndDayNumber);
                 }
                 if (lstInSerialAndDayNumber.Count != 0)
@@ -436,7 +436,7 @@ namespace Telviro.Ej.EjViewer2
                     // Produces for example (Serial = 'A1' AND (DayNumber = 3 AND PrintoutId IN (5,
                     // 7) ) OR (DayNumber = 4 AND PrintoutId IN (1) )). Quotes in the serial are
                     // doubled for the filter syntax.
-                    string sInSerial = string.Format("(Serial = '{0}' AND {1})", oPair1.Key.Replace("'", "''"), sInSerialAndDayNumber);
+                    string sInSerial = string.Format("(Serial = '{0}' AND {1})", oSerialPair.Key.Replace("'", "''"), sInSerialAndDayNumber);
                     lstResult.Add(sInSerial);
                 }
             }

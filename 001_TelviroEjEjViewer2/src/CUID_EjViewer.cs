@@ -105,19 +105,19 @@ namespace Telviro.Ej.EjViewer2 {
 				// and do not affect any flag.
 				dsPrintout.EJ_DataVerified_ModelRow oModelRow = m_dsMainDataSet.EJ_DataVerified_Model.FindByModelLabel( oPrintoutRow.Model, oPrintoutRow.Label );
 				if( (oModelRow != null) ) {
-					bool bhpIndexSignVerified = oPrintoutRow.EJ_FileRowParent.IndexSignVerified;
+					bool bFileIndexSignVerified = oPrintoutRow.EJ_FileRowParent.IndexSignVerified;
 
 					// Jeżeli to pierwszy element, to wartość jest taka jak wartość pola źródłowego
 					if( oModelRow.IndexSignVerified == -1 )
-						oModelRow.IndexSignVerified = Convert.ToInt32( bhpIndexSignVerified );
+						oModelRow.IndexSignVerified = Convert.ToInt32( bFileIndexSignVerified );
 
 					// W każdym innym przypadku jeżeli wszystkie pola źródłowe są Verified, to wartość wyliczana jest wg operatora AND, w przeciwnym przypadku jest ustawiana na 0.
 					else {
 						// Any positive value counts as verified. Once a model drops to 0 it stays
 						// 0 for the rest of the pass, because AND cannot raise it again.
-						bool bhIndexSignVerified = (oModelRow.IndexSignVerified > 0);
-						bhIndexSignVerified &= bhpIndexSignVerified;
-						oModelRow.IndexSignVerified = Convert.ToInt32( bhIndexSignVerified );
+						bool bModelIndexSignVerified = (oModelRow.IndexSignVerified > 0);
+						bModelIndexSignVerified &= bFileIndexSignVerified;
+						oModelRow.IndexSignVerified = Convert.ToInt32( bModelIndexSignVerified );
 					}
 				}
 			}
@@ -254,7 +254,7 @@ namespace Telviro.Ej.EjViewer2 {
 			string sMsg = "Trwa ładowanie plików historii...";
 			int nCurr = 0;
 
-			foreach( string fsFilePath in lstHistoryFiles ) {
+			foreach( string sHistoryFilePath in lstHistoryFiles ) {
 				// Obsługa progresu
 				if( i_delProgressCallback != null ) {
 					i_delProgressCallback( sMsg, nCurr, nTotal );
@@ -264,17 +264,17 @@ namespace Telviro.Ej.EjViewer2 {
 				nCurr++;
 
 				// Przypisanie sprzężenia o wezle Historii
-				CHistory oHistory = CHistory.CreateInstance( m_eFormatVersion, fsFilePath, io_lstCDInfo, io_lstPrinters, m_dsMainDataSet, m_oAppLog );
+				CHistory oHistory = CHistory.CreateInstance( m_eFormatVersion, sHistoryFilePath, io_lstCDInfo, io_lstPrinters, m_dsMainDataSet, m_oAppLog );
 				// A file that cannot be loaded or has a bad format stops the whole read. Only the
 				// log records it, because the method returns null, the same value as success.
 				if( oHistory == null ) {
-					m_oAppLog.LogError( "IDS_CAP_ERROR_HISTORY_LOADFILE", fsFilePath );
+					m_oAppLog.LogError( "IDS_CAP_ERROR_HISTORY_LOADFILE", sHistoryFilePath );
 
 					return null;
 				}
 
 				if( !oHistory.p_bHistoryOK ) {
-					m_oAppLog.LogError( "IDS_CAP_ERROR_HISTORY_FORMAT", fsFilePath );
+					m_oAppLog.LogError( "IDS_CAP_ERROR_HISTORY_FORMAT", sHistoryFilePath );
 
 					return null;
 				}
@@ -357,8 +357,8 @@ namespace Telviro.Ej.EjViewer2 {
 			using( StreamReader oReader = new StreamReader( sFilePath, CDefs_EjCommon.def_oFileDataEncoding ) ) {
 				o_sCDInfo = oReader.ReadToEnd();
 
-				bool bhResult = GetLabelFromCDInfoFile( o_sCDInfo, out o_sCDLabel );
-				if( !bhResult )
+				bool bLabelFound = GetLabelFromCDInfoFile( o_sCDInfo, out o_sCDLabel );
+				if( !bLabelFound )
 					return new CMessage_Info_Common( "IDS_InvalidDataInCDInfoFile", "metryka.txt" );
 
 				if( i_delProgressCallback != null ) {
@@ -431,11 +431,11 @@ namespace Telviro.Ej.EjViewer2 {
 				return;
 			}
 
-			string sVerifiedFilter = string.Format( "IndexSignVerified = 0" );
+			string sUnverifiedFilter = string.Format( "IndexSignVerified = 0" );
 			// Verification is judged across all model rows in the table, not just those for the
 			// filtered labels. Rows still at -1 do not count as unverified.
-			dsPrintout.EJ_DataVerified_ModelRow[] oVerifiedQueryResult = m_dsMainDataSet.EJ_DataVerified_Model.Select( sVerifiedFilter ) as dsPrintout.EJ_DataVerified_ModelRow[];
-			o_bVerified = (oVerifiedQueryResult == null) || (oVerifiedQueryResult.Length == 0);
+			dsPrintout.EJ_DataVerified_ModelRow[] oUnverifiedQueryResult = m_dsMainDataSet.EJ_DataVerified_Model.Select( sUnverifiedFilter ) as dsPrintout.EJ_DataVerified_ModelRow[];
+			o_bVerified = (oUnverifiedQueryResult == null) || (oUnverifiedQueryResult.Length == 0);
 
 			o_bLoaded = true;
 		}
@@ -517,24 +517,23 @@ namespace Telviro.Ej.EjViewer2 {
 			CDayReportList oDayReports = new CDayReportList();
 				o_lstReportsList = new List<CDayReportList>();
 
-			foreach( DataRow oRow in arrPrintoutRows ) {
-				dsPrintout.EJ_PrintoutRow oPrintoutRow = (dsPrintout.EJ_PrintoutRow) oRow;
+			foreach( dsPrintout.EJ_PrintoutRow oPrintoutRow in arrPrintoutRows ) {
 
 				dsPrintout.EJ_DayReportRow[] drDayReportRows = oPrintoutRow.GetEJ_DayReportRows();
 				// Day report printouts without a parsed EJ_DayReport row are skipped.
 				if( drDayReportRows.Length == 0 )
 					continue;
 
-				CPrintout_DayReport oCDayReport = drDayReportRows[ 0 ].p_oDayReport;
-				bool bhResetHead;
-				bool bhResetDate;
-				bool bhResetFooter;
+				CPrintout_DayReport oDayReport = drDayReportRows[ 0 ].p_oDayReport;
+				bool bResetHead;
+				bool bResetDate;
+				bool bResetFooter;
 
 				// A report that is rejected without any reset flag is dropped silently, and the
 				// current group goes on.
-				bool bCanAdd = oDayReports.Add( oCDayReport, out bhResetHead, out bhResetDate, out bhResetFooter );
+				bool bCanAdd = oDayReports.Add( oDayReport, out bResetHead, out bResetDate, out bResetFooter );
 				if( !bCanAdd ) {
-					if( bhResetHead || bhResetDate || bhResetFooter ) {
+					if( bResetHead || bResetDate || bResetFooter ) {
 						// Zakończ dodawanie
 						o_lstReportsList.Add( oDayReports );
 
@@ -542,7 +541,7 @@ namespace Telviro.Ej.EjViewer2 {
 						oDayReports = new CDayReportList();
 						// The report that closed the previous group starts the new one; the result
 						// of this second Add is ignored.
-						oDayReports.Add( oCDayReport, out bhResetHead, out bhResetDate, out bhResetFooter );
+						oDayReports.Add( oDayReport, out bResetHead, out bResetDate, out bResetFooter );
 					}
 				}
 			}
@@ -700,13 +699,13 @@ namespace Telviro.Ej.EjViewer2 {
 
 			//Ładuj dane plików, jeżeli te jeszcze nie są załadowane
 			if( lstUnloaded.Count != 0 ) {
-				var oOK = lstUnloaded.LoadFileItems( i_delProgressCallback );
-				if( oOK != null ) {
+				var oLoadMessage = lstUnloaded.LoadFileItems( i_delProgressCallback );
+				if( oLoadMessage != null ) {
 					// A load failure sets the hash to an empty string, not null as in the no-data
 					// case.
 					o_sSHA1 = "";
 					o_bOK = false;
-					return oOK;
+					return oLoadMessage;
 				}
 			}
 
@@ -780,13 +779,13 @@ namespace Telviro.Ej.EjViewer2 {
 
 			string sFilter = string.Format( "PrintoutTypeId = {0}", (ulong) i_ePrintoutType );
 
-			DataRow[] rowList = i_dtStats.Select( sFilter );
+			DataRow[] drarrStats = i_dtStats.Select( sFilter );
 			// Zero matches, or more than one, both return null, so duplicated stats rows stop
 			// counting for that type.
-			if( (rowList == null) || (rowList.Length != 1) )
+			if( (drarrStats == null) || (drarrStats.Length != 1) )
 				return null;
 
-			return (dsPrintout.EJ_StatsRow) rowList[ 0 ];
+			return (dsPrintout.EJ_StatsRow) drarrStats[ 0 ];
 		}
 
 		private static void ResetStatsToDefaults( dsPrintout.EJ_StatsDataTable i_dtStats ) {
@@ -830,29 +829,29 @@ namespace Telviro.Ej.EjViewer2 {
 		}
 
 		private static bool GetLabelFromCDInfoFile( string i_sCDInfo, out string o_sLabel ) {
-			const string fsStamp = "etykieta: ";
+			const string sLabelStamp = "etykieta: ";
 
 			// IndexOf without a StringComparison uses culture-sensitive matching, and it finds the
 			// first occurrence only.
-			int nLabelPost = i_sCDInfo.IndexOf( fsStamp );
-			if( nLabelPost == -1 ) {
+			int nLabelPos = i_sCDInfo.IndexOf( sLabelStamp );
+			if( nLabelPos == -1 ) {
 				o_sLabel = null;
 				return false;
 			}
 
 			// Wytnij część string zaczynającą się w pozycji labelPost + 10. Zakładamy, że etykieta kończy się \n
-			string fsLabel = i_sCDInfo.Substring( nLabelPost + fsStamp.Length );
+			string sLabelTail = i_sCDInfo.Substring( nLabelPos + sLabelStamp.Length );
 			// Only '\n' is used as the separator, so with CRLF line endings the label keeps a
 			// trailing '\r'. If no newline follows, the rest of the text becomes the label.
-			string[] lstParts = fsLabel.Split( new char[] { '\n' } );
+			string[] sarrParts = sLabelTail.Split( new char[] { '\n' } );
 
 			// Split always returns at least one element, so this branch never runs.
-			if( lstParts.Length < 1 ) {
+			if( sarrParts.Length < 1 ) {
 				o_sLabel = null;
 				return false;
 			}
 
-			o_sLabel = lstParts[ 0 ];
+			o_sLabel = sarrParts[ 0 ];
 
 			return true;
 		}
