@@ -302,17 +302,17 @@ namespace Telviro.Ej.EjPrinter
             // The out arguments of BeginInvoke are not filled; the real values arrive only through
             // EndInvoke.
             IAsyncResult oAsyncResult = m_oProtocolRS.p_delReadModel.BeginInvoke(out o_sModel, out o_eResponseCode, out o_sDescription, null, null);
-            int delRetVal;
+            int nWaitResult;
             // A false status means the wait itself threw; the operation may still be running.
-            bool delExecStatus = WaitAnyPrv(i_oStopEvent, oAsyncResult, out delRetVal);
-            if (!delExecStatus)
+            bool bWaitOK = WaitAnyPrv(i_oStopEvent, oAsyncResult, out nWaitResult);
+            if (!bWaitOK)
             {
                 return CDefs_EjPrinter.EResultCode.eException;
             }
 
             // A timeout or a signalled stop event both return eExecutionTimeout. The asynchronous
             // call is then left unfinished and EndInvoke is never called for it.
-            if (delRetVal == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
+            if (nWaitResult == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
             {
                 return CDefs_EjPrinter.EResultCode.eExecutionTimeout;
             }
@@ -329,14 +329,14 @@ namespace Telviro.Ej.EjPrinter
             out string o_sDescription)
         {
             IAsyncResult oAsyncResult = m_oProtocolRS.p_delGetPrinterSerial.BeginInvoke(out o_sSerial, out o_tmWriteTime, out o_eResponseCode, out o_sDescription, null, null);
-            int delRetVal;
-            bool delExecStatus = WaitAnyPrv(i_oStopEvent, oAsyncResult, out delRetVal);
-            if (!delExecStatus)
+            int nWaitResult;
+            bool bWaitOK = WaitAnyPrv(i_oStopEvent, oAsyncResult, out nWaitResult);
+            if (!bWaitOK)
             {
                 return CDefs_EjPrinter.EResultCode.eException;
             }
 
-            if (delRetVal == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
+            if (nWaitResult == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
             {
                 return CDefs_EjPrinter.EResultCode.eExecutionTimeout;
             }
@@ -356,14 +356,14 @@ namespace Telviro.Ej.EjPrinter
             // Same wait pattern as the model read: the stop event, the completion and the
             // execution timeout all race.
             IAsyncResult oAsyncResult = m_oProtocolRS.p_delVerifyChecksum.BeginInvoke(i_eSHAType, i_sDES_SHA, i_sSHA, out o_bChecksumOK, out o_eResponseCode, out o_sDescription, null, null);
-            int delRetVal;
-            bool delExecStatus = WaitAnyPrv(i_oStopEvent, oAsyncResult, out delRetVal);
-            if (!delExecStatus)
+            int nWaitResult;
+            bool bWaitOK = WaitAnyPrv(i_oStopEvent, oAsyncResult, out nWaitResult);
+            if (!bWaitOK)
             {
                 return CDefs_EjPrinter.EResultCode.eException;
             }
 
-            if (delRetVal == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
+            if (nWaitResult == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
             {
                 return CDefs_EjPrinter.EResultCode.eExecutionTimeout;
             }
@@ -383,14 +383,14 @@ namespace Telviro.Ej.EjPrinter
             // BeginInvoke.
             IAsyncResult oAsyncResult = m_oProtocolRS.p_delVerifyPrintoutStart.BeginInvoke(i_bIsDayReport, i_sSign, out o_bSignOK, out o_eResponseCode, out o_sDescription, null, null);
 
-            int delRetVal;
-            bool delExecStatus = WaitAnyPrv(i_oStopEvent, oAsyncResult, out delRetVal);
-            if (!delExecStatus)
+            int nWaitResult;
+            bool bWaitOK = WaitAnyPrv(i_oStopEvent, oAsyncResult, out nWaitResult);
+            if (!bWaitOK)
             {
                 return CDefs_EjPrinter.EResultCode.eException;
             }
 
-            if (delRetVal == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
+            if (nWaitResult == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
             {
                 return CDefs_EjPrinter.EResultCode.eExecutionTimeout;
             }
@@ -407,14 +407,14 @@ namespace Telviro.Ej.EjPrinter
             out string o_sDescription)
         {
             IAsyncResult oAsyncResult = m_oProtocolRS.p_delVerifyDayChecksum.BeginInvoke(i_nDayNumber, i_sSHA, out o_bChecksumOK, out o_eResponseCode, out o_sDescription, null, null);
-            int delRetVal;
-            bool delExecStatus = WaitAnyPrv(i_oStopEvent, oAsyncResult, out delRetVal);
-            if (!delExecStatus)
+            int nWaitResult;
+            bool bWaitOK = WaitAnyPrv(i_oStopEvent, oAsyncResult, out nWaitResult);
+            if (!bWaitOK)
             {
                 return CDefs_EjPrinter.EResultCode.eException;
             }
 
-            if (delRetVal == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
+            if (nWaitResult == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
             {
                 return CDefs_EjPrinter.EResultCode.eExecutionTimeout;
             }
@@ -433,14 +433,14 @@ namespace Telviro.Ej.EjPrinter
             out string o_sDescription)
         {
             IAsyncResult oAsyncResult = m_oProtocolRS.p_delPrinterDetect.BeginInvoke(out o_sCodeName, out o_sCountry, out o_sVersionId, out o_sVersion, out o_sInternalState, out o_eResponseCode, out o_sDescription, null, null);
-            int delRetVal;
-            bool delExecStatus = WaitAnyPrv(i_oStopEvent, oAsyncResult, out delRetVal);
-            if (!delExecStatus)
+            int nWaitResult;
+            bool bWaitOK = WaitAnyPrv(i_oStopEvent, oAsyncResult, out nWaitResult);
+            if (!bWaitOK)
             {
                 return CDefs_EjPrinter.EResultCode.eException;
             }
 
-            if (delRetVal == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
+            if (nWaitResult == WaitHandle.WaitTimeout || !oAsyncResult.IsCompleted)
             {
                 return CDefs_EjPrinter.EResultCode.eExecutionTimeout;
             }
@@ -481,19 +481,19 @@ namespace Telviro.Ej.EjPrinter
         }
 
         private CDefs_EjPrinter.EResultCode CloseConnectionPrv(
-            out CDefs_EjPrinter.EResponseCode o_nResponseCode, 
+            out CDefs_EjPrinter.EResponseCode o_eResponseCode, 
             out string o_sDescription)
         {
             // A connection that was never opened counts as closed successfully.
             if (m_oProtocolRS == null)
             {
-                o_nResponseCode = CDefs_EjPrinter.EResponseCode.eOK;
+                o_eResponseCode = CDefs_EjPrinter.EResponseCode.eOK;
                 o_sDescription = "";
                 return CDefs_EjPrinter.EResultCode.eOK;
             }
 
             // The protocol object is kept after Close, so p_bIsOpen reads from it.
-            return m_oProtocolRS.Close(out o_nResponseCode, out o_sDescription);
+            return m_oProtocolRS.Close(out o_eResponseCode, out o_sDescription);
         }
 
         /// <summary>

@@ -14,8 +14,8 @@ namespace Telviro.Ej.EjPrinter.Protocol
 {
   public class CProtocolRS: IDisposable
   {
-    private bool IfEcr = false;
-    private string ModelEcr = null;
+    private bool m_bIsEcr = false;
+    private string m_sEcrModel = null;
     private readonly CResourceManager_EjPrinter m_oResourceManager = new CResourceManager_EjPrinter();
     public bool p_bIsOpen
     {
@@ -264,30 +264,30 @@ namespace Telviro.Ej.EjPrinter.Protocol
       try
       {
         CProMsgBaseStatus_Resp oRespMsg = null;
-        if (IfEcr)
+        if (m_bIsEcr)
         {
           m_oSerialPort.m_oSerialPort.DiscardInBuffer();
           byte[] buffer = new byte[10];
-          buffer[0] = 27;
+          buffer[0] = CDefs_Protocol.def_btESC;
           buffer[1] = 246;
           m_oSerialPort.m_oSerialPort.Write(buffer, 0, 2);
           ReadFromEcr(buffer, 1);
-          if (buffer[0] == 6)
+          if (buffer[0] == CDefs_Protocol.def_btACK)
           {
             var asciiEncoding = new System.Text.ASCIIEncoding();
-            byte[] pbType = new byte[1];
+            byte[] btarrDayByte = new byte[1];
             // The day number goes out as its two lowest bytes, low byte first on a little-endian
             // machine. For example, day 300 (0x012C) is sent as 0x2C and then 0x01. Days above
             // 65535 are cut to 16 bits.
-            Buffer.BlockCopy(BitConverter.GetBytes(i_nDayNumber), 0, pbType, 0, 1);
-            m_oSerialPort.m_oSerialPort.Write(pbType, 0, 1);
-            Buffer.BlockCopy(BitConverter.GetBytes(i_nDayNumber), 1, pbType, 0, 1);
-            m_oSerialPort.m_oSerialPort.Write(pbType, 0, 1);
-            byte[] pbType_sha = new byte[50];
+            Buffer.BlockCopy(BitConverter.GetBytes(i_nDayNumber), 0, btarrDayByte, 0, 1);
+            m_oSerialPort.m_oSerialPort.Write(btarrDayByte, 0, 1);
+            Buffer.BlockCopy(BitConverter.GetBytes(i_nDayNumber), 1, btarrDayByte, 0, 1);
+            m_oSerialPort.m_oSerialPort.Write(btarrDayByte, 0, 1);
+            byte[] btarrSHA = new byte[50];
             // The 50-byte buffer is replaced by the encoded string, and exactly 40 bytes of it are
             // written. The SHA string must therefore have at least 40 ASCII characters.
-            pbType_sha = asciiEncoding.GetBytes(i_sSHA);
-            m_oSerialPort.m_oSerialPort.Write(pbType_sha, 0, 40);
+            btarrSHA = asciiEncoding.GetBytes(i_sSHA);
+            m_oSerialPort.m_oSerialPort.Write(btarrSHA, 0, 40);
             ReadFromEcr(buffer, 1);
           }
           // A missing acceptance byte skips the send, and the status is read from whatever byte 0
@@ -354,43 +354,43 @@ namespace Telviro.Ej.EjPrinter.Protocol
       try
       {
         CProMsgBaseStatus_Resp oRespMsg = null;
-        if (IfEcr)
+        if (m_bIsEcr)
         {
           m_oSerialPort.m_oSerialPort.DiscardInBuffer();
-          byte[] pbType = new byte[100];
-          byte[] pbType_sha = new byte[100];
+          byte[] btarrSHA = new byte[100];
+          byte[] btarrDES_SHA = new byte[100];
           var asciiEncoding = new System.Text.ASCIIEncoding();
           // Only the first 40 bytes of each ASCII-encoded string are sent. A string shorter than
           // 40 characters makes the write throw, which ends in the eException result.
-          pbType = asciiEncoding.GetBytes(i_sSHA);
-          pbType_sha = asciiEncoding.GetBytes(i_sDES_SHA);
+          btarrSHA = asciiEncoding.GetBytes(i_sSHA);
+          btarrDES_SHA = asciiEncoding.GetBytes(i_sDES_SHA);
           // The type byte is the enum value minus the code of character '0', so an enum value of
           // 49 is sent as 1.
-          int ret = CheckSHA((byte)((byte)i_eSHAType - (byte)'0'), pbType, pbType_sha);
+          int nStatus = CheckSHA((byte)((byte)i_eSHAType - (byte)'0'), btarrSHA, btarrDES_SHA);
           // On the ECR path every failure returns eCommunicationTimeout with response code eOK.
           // The reason is given only in o_sDescription.
-          if (ret == 0)
+          if (nStatus == 0)
           {
             o_bChecksumOK = true;
             o_eResponseCode = EResponseCode.eOK;
             o_sDescription = "";
             return EResultCode.eOK;
           }
-          if (ret == 1)
+          if (nStatus == 1)
           {
             o_bChecksumOK = false;
             o_eResponseCode = EResponseCode.eOK;
             o_sDescription = "Skasowany CMOS";
             return EResultCode.eCommunicationTimeout;
           }
-          if (ret == 0x6c)
+          if (nStatus == 0x6c)
           {
             o_bChecksumOK = false;
             o_eResponseCode = EResponseCode.eOK;
             o_sDescription = "Parametr poza zakresem 1";
             return EResultCode.eCommunicationTimeout;
           }
-          if (ret == 0x87)
+          if (nStatus == 0x87)
           {
             o_bChecksumOK = false;
             o_eResponseCode = EResponseCode.eOK;
@@ -399,13 +399,13 @@ namespace Telviro.Ej.EjPrinter.Protocol
           }
           // Status 0x72 is retried at most twice more, so there are three attempts in all. Any
           // status other than 0 after the retries is reported as a checksum verification error.
-          if (ret == 0x72)
+          if (nStatus == 0x72)
           {
-            for (int i = 0; ret == 0x72 && i < 2; i++)
+            for (int i = 0; nStatus == 0x72 && i < 2; i++)
             {
-              ret = CheckSHA((byte)((byte)i_eSHAType - (byte)'0'), pbType, pbType_sha);
+              nStatus = CheckSHA((byte)((byte)i_eSHAType - (byte)'0'), btarrSHA, btarrDES_SHA);
             }
-            if (ret == 0)
+            if (nStatus == 0)
             {
               o_bChecksumOK = true;
               o_eResponseCode = EResponseCode.eOK;
@@ -494,26 +494,26 @@ namespace Telviro.Ej.EjPrinter.Protocol
         CSerialPort.AllowTelviroRSEvent = false;
         m_oSerialPort.m_oSerialPort.DiscardInBuffer();
         byte[] buffer = new byte[0x05];
-        buffer[0] = 27;
+        buffer[0] = CDefs_Protocol.def_btESC;
         buffer[1] = 254;
         m_oSerialPort.m_oSerialPort.Write(buffer, 0, 2);
         CProMsgPrinterDetect_Resp oRespMsg = null;
-        bool isEcr = false;
+        bool bIsFramedProtocol = false;
         // The reply is read into the same 5-byte buffer as the request. Byte 0 equal to 6 counts
         // as acceptance, byte 1 selects the device family, and bytes 2 and 3 carry version and
         // internal state.
         ReadFromEcr(buffer, 4);
-        if (buffer[0] == 6)
+        if (buffer[0] == CDefs_Protocol.def_btACK)
         {
-          // Codes 0x89 to 0x8E select the raw-byte ECR path. IfEcr and ModelEcr stay set for this
+          // Codes 0x89 to 0x8E select the raw-byte ECR path. m_bIsEcr and m_sEcrModel stay set for this
           // instance, so from then on checksum, serial and model calls use direct byte I/O instead
           // of framed messages.
           if ((buffer[1] >= 0x89) && (buffer[1] <= 0x8e))
           {
-            IfEcr = true;
-            if ((buffer[1] == 0x89) || (buffer[1] == 0x8a)) ModelEcr = "ALFA MAX E";
-            if (buffer[1] == 0x8b) ModelEcr = "MINI E";
-            if ((buffer[1] == 0x8c) || (buffer[1] == 0x8d) || (buffer[1] == 0x8e)) ModelEcr = "DELTA MAX E";
+            m_bIsEcr = true;
+            if ((buffer[1] == 0x89) || (buffer[1] == 0x8a)) m_sEcrModel = "ALFA MAX E";
+            if (buffer[1] == 0x8b) m_sEcrModel = "MINI E";
+            if ((buffer[1] == 0x8c) || (buffer[1] == 0x8d) || (buffer[1] == 0x8e)) m_sEcrModel = "DELTA MAX E";
             o_sCodeName = "";
             o_sCountry = "";
             o_sVersionId = "";
@@ -525,9 +525,9 @@ namespace Telviro.Ej.EjPrinter.Protocol
           }
           // Codes 0x80 to 0x82 select the framed protocol. Any other code, or no acceptance byte,
           // leaves oRespMsg null and ends in the timeout result.
-          if ((buffer[1] >= 0x80) && (buffer[1] <= 0x82)) isEcr = true;
+          if ((buffer[1] >= 0x80) && (buffer[1] <= 0x82)) bIsFramedProtocol = true;
 
-          if (isEcr)
+          if (bIsFramedProtocol)
           {
             // Frame events are switched back on only for the framed protocol. On the ECR path they
             // remain off.
@@ -578,10 +578,10 @@ namespace Telviro.Ej.EjPrinter.Protocol
       try
       {
         // On the ECR path the model comes from the detection step, so PrinterDetection must run
-        // first. Otherwise IfEcr is false and the framed request is used.
-        if (IfEcr)
+        // first. Otherwise m_bIsEcr is false and the framed request is used.
+        if (m_bIsEcr)
         {
-          o_sModel = ModelEcr;
+          o_sModel = m_sEcrModel;
           o_eResponseCode = EResponseCode.eOK;
           o_sDescription = "";
           return EResultCode.eOK;
@@ -616,21 +616,21 @@ namespace Telviro.Ej.EjPrinter.Protocol
       try
       {
         CProMsgSerial_Resp oRespMsg = null;
-        if (IfEcr)
+        if (m_bIsEcr)
         {
           m_oSerialPort.m_oSerialPort.DiscardInBuffer();
-          byte[] pbType = new byte[12];
-          pbType[0] = 27;
-          pbType[1] = 113;
-          m_oSerialPort.m_oSerialPort.Write(pbType, 0, 2);
+          byte[] btarrBuffer = new byte[12];
+          btarrBuffer[0] = CDefs_Protocol.def_btESC;
+          btarrBuffer[1] = 113;
+          m_oSerialPort.m_oSerialPort.Write(btarrBuffer, 0, 2);
           // After acceptance (6), the next 11 bytes are taken as the ASCII serial. The ECR path
           // gives no write time, so o_tmWriteTime is always null here.
-          ReadFromEcr(pbType, 1);
-          if (pbType[0] == 6)
+          ReadFromEcr(btarrBuffer, 1);
+          if (btarrBuffer[0] == CDefs_Protocol.def_btACK)
           {
-            ReadFromEcr(pbType, 11);
+            ReadFromEcr(btarrBuffer, 11);
             var asciiEncoding = new System.Text.ASCIIEncoding();
-            o_sSerial = asciiEncoding.GetString(pbType, 0, 11);
+            o_sSerial = asciiEncoding.GetString(btarrBuffer, 0, 11);
             o_tmWriteTime = null;
             o_eResponseCode = EResponseCode.eOK;
             o_sDescription = "";
@@ -702,11 +702,7 @@ namespace Telviro.Ej.EjPrinter.Protocol
         // timeout.
         if (!i_oMsg.p_bWaitForResponse)
           return null;
-        CProMsgBase_Resp oResp = m_oSerialPort.Read();
-        if (oResp != null)
-          return oResp;
-        else
-          return null;
+        return m_oSerialPort.Read();
       }
     }
 
@@ -720,19 +716,19 @@ namespace Telviro.Ej.EjPrinter.Protocol
     /// </summary>
     bool ReadFromEcr(byte[] buf, int Len)
     {
-      int ret, n;
-      var pbType1 = new byte[1];
+      int nBytesRead, n;
+      var btarrOneByte = new byte[1];
       for (n = 0; n < Len; n++)
       {
-        ret = 0;
+        nBytesRead = 0;
         for (int i = 0; i < 500; i++)
         {
-          ret = m_oSerialPort.m_oSerialPort.Read(pbType1, 0, 1);
-          if (ret == 1) break;
+          nBytesRead = m_oSerialPort.m_oSerialPort.Read(btarrOneByte, 0, 1);
+          if (nBytesRead == 1) break;
           System.Threading.Thread.Sleep(10);
         }
-        if (ret == 0) break;
-        buf[n] = pbType1[0];
+        if (nBytesRead == 0) break;
+        buf[n] = btarrOneByte[0];
       }
       if (n == Len) return true;
       else return false;
@@ -746,11 +742,11 @@ namespace Telviro.Ej.EjPrinter.Protocol
     int CheckSHA(byte typ, byte[] sha, byte[] dsha)
     {
       var buf = new byte[10];
-      buf[0] = 27;
+      buf[0] = CDefs_Protocol.def_btESC;
       buf[1] = 0xf5;
       m_oSerialPort.m_oSerialPort.Write(buf, 0, 2);
       ReadFromEcr(buf, 1);
-      if (buf[0] == 6)
+      if (buf[0] == CDefs_Protocol.def_btACK)
       {
         buf[0] = typ;
         m_oSerialPort.m_oSerialPort.Write(buf, 0, 1);

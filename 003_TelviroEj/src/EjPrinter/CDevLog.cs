@@ -18,9 +18,9 @@ namespace Telviro.Ej.EjPrinter
     {
         #region Constants
 
-        private const string    def_sEnd = "========================================\n";
+        private const string    def_sBannerLine = "========================================\n";
         private const string    def_sSep = "----------------------------------------\n";
-        private const string    def_sDate = @"yyyy-MM-dd HH:mm:ss:fff";
+        private const string    def_sDateTimeFormat = @"yyyy-MM-dd HH:mm:ss:fff";
 
         #endregion
 
@@ -39,9 +39,9 @@ namespace Telviro.Ej.EjPrinter
             m_oResorceManager = i_oResorceManager;
             // The banner is written once per instance, when the trace is constructed, to mark the
             // start of a run.
-            Write(def_sEnd);
+            Write(def_sBannerLine);
             Write("LAUNCHED AT : ");
-            WriteLine(DateTime.Now.ToString(def_sDate));
+            WriteLine(DateTime.Now.ToString(def_sDateTimeFormat));
             Write(def_sSep);
         }
 
@@ -54,14 +54,14 @@ namespace Telviro.Ej.EjPrinter
 
         public void Log(int i_nTraceLevel, string i_sMessage, params object[] i_oParams)
         {
-	        string sMessageId = GetMessageId(i_sMessage);
-	        base.Log(i_nTraceLevel, sMessageId, i_oParams);
+	        string sMessageText = GetMessageText(i_sMessage);
+	        base.Log(i_nTraceLevel, sMessageText, i_oParams);
         }
 
         public void Log(int i_nTraceLevel, string i_sMessage)
         {
-	        string sMessageId = GetMessageId(i_sMessage);
-	        base.Log(i_nTraceLevel, sMessageId);
+	        string sMessageText = GetMessageText(i_sMessage);
+	        base.Log(i_nTraceLevel, sMessageText);
         }
 
         #endregion
@@ -73,7 +73,7 @@ namespace Telviro.Ej.EjPrinter
         /// Treats the message as a resource key. When there is no manager, or the lookup gives null
         /// or empty, the text passes through unchanged.
         /// </summary>
-        private string GetMessageId(string i_sMessage)
+        private string GetMessageText(string i_sMessage)
         {
 	        string sMessage = i_sMessage;
 

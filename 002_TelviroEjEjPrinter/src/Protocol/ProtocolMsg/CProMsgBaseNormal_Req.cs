@@ -14,14 +14,14 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg
 
         protected override void ComposeFrame_StartFrame()
         {
-            AddNextByte(0x1B);  // ESC
-            AddNextByte(0xB0);
+            AddNextByte(CDefs_Protocol.def_btESC);  // ESC
+            AddNextByte(CDefs_Protocol.def_btMFB);
         }
 
         protected override void ComposeFrame_EndFrame()
         {
-            AddNextByte(0x1B);  // ESC
-            AddNextByte(0xB3);
+            AddNextByte(CDefs_Protocol.def_btESC);  // ESC
+            AddNextByte(CDefs_Protocol.def_btMFE);
         }
 
         #endregion

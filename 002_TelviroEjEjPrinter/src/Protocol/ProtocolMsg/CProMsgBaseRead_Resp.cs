@@ -70,9 +70,9 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg
             if (i_lstBytes == null || i_lstBytes.Count < def_nHeaderLenth)
                 return false;
 
-            if (i_lstBytes[0] != 0x1B)
+            if (i_lstBytes[0] != CDefs_Protocol.def_btESC)
                 return false;
-            if (i_lstBytes[1] != 0x72)
+            if (i_lstBytes[1] != CDefs_Protocol.def_btr)
                 return false;
 
             m_btMSB = i_lstBytes[2];

@@ -51,7 +51,7 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg {
             get { return m_btStatus; }
         }
         public bool p_bSuccess {
-            get { return m_btStatus == 6; }
+            get { return m_btStatus == CDefs_Protocol.def_btACK; }
         }
 
         protected override bool CTor_ValidateAndInit(Telviro.Ej.EjPrinter.Protocol.Utils.CProtocolBytesList i_lstBytes) {
@@ -63,7 +63,7 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg {
             }
             m_btStatus = i_lstBytes[0];
             // Any other byte value, or any length other than one byte, makes the reply invalid.
-            return m_btStatus == 6 || m_btStatus == 21 || m_btStatus == 163;
+            return m_btStatus == CDefs_Protocol.def_btACK || m_btStatus == CDefs_Protocol.def_btNAK || m_btStatus == 163;
         }
     }
 }

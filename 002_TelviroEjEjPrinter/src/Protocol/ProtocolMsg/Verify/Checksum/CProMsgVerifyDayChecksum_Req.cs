@@ -14,7 +14,7 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.Checksum {
 
         protected override void ComposeFrame_Additional() {
             AddNextBytes(m_nDayNumber);
-            AddNextByte(10);
+            AddNextByte(CDefs_Protocol.def_btLF);
         }
 
         protected override CProMsgBase_Resp CreateResponseInternal(CProtocolBytesList i_lstResponseBytes) {

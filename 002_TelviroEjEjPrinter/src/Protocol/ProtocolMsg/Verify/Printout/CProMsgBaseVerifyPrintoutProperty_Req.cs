@@ -36,7 +36,7 @@ namespace Telviro.Ej.EjPrinter.Protocol.ProtocolMsg.Verify.Printout
         protected override void ComposeFrame_Content()
         {
             AddNextBytes(m_sPropertyName);
-            AddNextByte(0x0A);  // LF
+            AddNextByte(CDefs_Protocol.def_btLF);  // LF
             ComposeFrame_AddParamValues();
         }
         #endregion
