@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Stand-in for a paper printer (job J9/J18): a CUPS queue PDF of printer-driver-cups-pdf, made the
+# Stand-in for a paper printer: a CUPS queue PDF of printer-driver-cups-pdf, made the
 # default, writing every job as a PDF into one folder. Run as root, as often as wanted; starts cupsd
 # when no scheduler answers (no systemd needed) and prints the output folder.
 #   OUT=$(sudo stubs/cups-pdf-up.sh)      needs: apt-get install cups printer-driver-cups-pdf

@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Stand-in for the fiscal printer on a serial port, which is not here (see shared printer.md).
+# Stand-in for the fiscal printer on a serial port, which is not here.
 # Builds the pty shim and the printer stand-in when needed, links a socat pty pair for the cable
 # (PRINTER_PORT, default /dev/ttyS9, is the viewer's end) and starts the stand-in on a medium,
 # which it reads once at start. Prints the lines to eval before starting the viewer.
@@ -13,9 +13,9 @@ VIEWER=${2:+$(readlink -f "$2")}
 cd "$(dirname "$SELF")/.."
 PORT=${PRINTER_PORT:-/dev/ttyS9}
 RUN=${PRINTER_RUN:-/tmp/ej-printer-run}
-OUT=${BUILD_ROOT:-/tmp/build-printer}
-SHIM=$OUT/bin/ptyshim/libptyshim.so
-EXE=$OUT/bin/PrinterStandIn/Debug/net48/PrinterStandIn.exe
+BUILD=${BUILD_ROOT:-/tmp/build-printer}
+SHIM=$BUILD/bin/ptyshim/libptyshim.so
+EXE=$BUILD/bin/PrinterStandIn/Debug/net48/PrinterStandIn.exe
 mkdir -p "$RUN" "$(dirname "$SHIM")"
 
 if [ -f "$RUN/pids" ]; then
@@ -27,7 +27,7 @@ fi
 
 [ "$SHIM" -nt stubs/ptyshim/ptyshim.c ] || gcc -shared -fPIC -o "$SHIM" stubs/ptyshim/ptyshim.c -ldl >&2 || exit 1
 if [ ! "$EXE" -nt stubs/PrinterStandIn/CPrinterStandIn.cs ]; then
-    BUILD_ROOT=$OUT dotnet build stubs/PrinterStandIn/PrinterStandIn.csproj -nologo >"$RUN/build.log" 2>&1 \
+    BUILD_ROOT=$BUILD dotnet build stubs/PrinterStandIn/PrinterStandIn.csproj -nologo >"$RUN/build.log" 2>&1 \
         || { cat "$RUN/build.log" >&2; exit 1; }
 fi
 

@@ -17,7 +17,7 @@ namespace Telviro.Common.Base.Utils
         #region Public
         public CResourceManagerEx(string i_sBaseName, Assembly i_oAssembly, ENoMessageAction i_eNoMessageAction)
         {
-            m_oResourceSet = CCascadeResourceManager.Register(i_sBaseName, i_oAssembly);
+            m_oResourceManager = CCascadeResourceManager.Register(i_sBaseName, i_oAssembly);
             m_eNoMessageAction = i_eNoMessageAction;
         }
 
@@ -27,13 +27,13 @@ namespace Telviro.Common.Base.Utils
         /// </summary>
         public bool p_bCascadeResource
         {
-            get { return m_oResourceSet.p_bCascade; }
-            set { m_oResourceSet.p_bCascade = value; }
+            get { return m_oResourceManager.p_bCascade; }
+            set { m_oResourceManager.p_bCascade = value; }
         }
 
         public ResourceManager p_oResourceManager
         {
-            get { return m_oResourceSet; }
+            get { return m_oResourceManager; }
         }
 
         /// <summary>
@@ -41,7 +41,7 @@ namespace Telviro.Common.Base.Utils
         /// </summary>
         public string GetResourceString(string i_sResourceId)
         {
-            string sText = (i_sResourceId != null) ? m_oResourceSet.GetString(i_sResourceId) : null;
+            string sText = (i_sResourceId != null) ? m_oResourceManager.GetString(i_sResourceId) : null;
 
             if (sText != null)
                 return sText;
@@ -54,7 +54,7 @@ namespace Telviro.Common.Base.Utils
         #endregion
 
         #region Private
-        private readonly CCascadeResourceManager m_oResourceSet;
+        private readonly CCascadeResourceManager m_oResourceManager;
         private readonly ENoMessageAction m_eNoMessageAction;
         #endregion
     }

@@ -12,7 +12,7 @@ using Xunit;
 namespace Telviro.Ej.EjViewer2.Tests
 {
     /// <summary>
-    /// J1 load a medium, J2 browse, J3 view a printout, J4 show all, J19 Escape.
+    /// Load a medium, browse, view a printout, show all, Escape.
     /// </summary>
     public class CLoadAndBrowseTests
     {
@@ -66,20 +66,20 @@ namespace Telviro.Ej.EjViewer2.Tests
                 Assert.StartsWith("ABC12345678", oSession.Ui(() => oTree.Nodes[0].Text));
                 Assert.Equal(3, oSession.Ui(() => oTree.Nodes[0].Nodes.Count));
 
-                // J2: the second day holds its opening printout, three receipts, an invoice and its day report.
+                // The second day holds its opening printout, three receipts, an invoice and its day report.
                 Select(oSession, Day(oSession, 1));
                 Assert.Equal(new[] { "6", "7", "8", "9", "10", "11" }, GridColumn(oSession, "PrintoutId"));
 
-                // J3: a row shows its printout text.
+                // A row shows its printout text.
                 SelectRow(oSession, 4);
                 CViewerSession.WaitUntil(() => Preview(oSession).Contains("FAKTURA"));
                 Assert.DoesNotContain("PARAGON FISKALNY", Preview(oSession));
 
-                // J4: all printouts of the day.
+                // All printouts of the day.
                 oSession.Ui(() => CViewerSession.Field<CheckBox>(oSession.p_oMainWnd, "m_chkShowAllPrinouts").Checked = true);
                 CViewerSession.WaitUntil(() => Preview(oSession).Contains("PARAGON FISKALNY") && Preview(oSession).Contains("FAKTURA"));
 
-                // J19: Escape closes the main window and the program ends.
+                // Escape closes the main window and the program ends.
                 oSession.PressKey(oSession.p_oMainWnd, Keys.Escape);
                 Assert.Equal(0, oSession.WaitExit());
             }

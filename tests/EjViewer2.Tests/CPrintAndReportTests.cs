@@ -18,7 +18,7 @@ using Xunit;
 namespace Telviro.Ej.EjViewer2.Tests
 {
     /// <summary>
-    /// J9 print the preview, J18 period report, printed to the CUPS PDF queue (stubs/cups-pdf-up.sh,
+    /// Print the preview and period reports, printed to the CUPS PDF queue (stubs/cups-pdf-up.sh,
     /// PDF_OUT); printouts and index signs are verified against the printer stand-in
     /// (stubs/printer-up.sh), which needs the pty shim in the test process (LD_PRELOAD).
     /// </summary>
@@ -192,7 +192,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
         #endregion
 
-        /// <summary>J9: a verified printout makes "Drukuj" print the preview.</summary>
+        /// <summary>A verified printout makes "Drukuj" print the preview.</summary>
         [Fact]
         public void PrintsTheVerifiedPreview()
         {
@@ -216,7 +216,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         /// <summary>
-        /// J18: the program starts on medium B (days 4-6), whose history names medium A (days 1-3);
+        /// The program starts on medium B (days 4-6), whose history names medium A (days 1-3);
         /// a summary report of days 1-3 reads the data, asks for A, loads it from its folder,
         /// verifies its index signs through the loader's printer control and prints.
         /// </summary>
@@ -266,7 +266,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         /// <summary>
-        /// J18: a folder that is not a medium shows file-not-found in the loader, whose read thread then
+        /// A folder that is not a medium shows file-not-found in the loader, whose read thread then
         /// cancels the program's exit: every window stays whole, and the loader then loads medium A.
         /// </summary>
         [Fact]
@@ -298,7 +298,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         /// <summary>
-        /// J18 in the old format: the loader has no printer panel; OK checks the index signs
+        /// The period report in the old format: the loader has no printer panel; OK checks the index signs
         /// offline, and prints only when they hold.
         /// </summary>
         [Theory]

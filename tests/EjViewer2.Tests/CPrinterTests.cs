@@ -14,7 +14,7 @@ using Xunit;
 namespace Telviro.Ej.EjViewer2.Tests
 {
     /// <summary>
-    /// J13 connect / disconnect, J14 port settings, J15-J17 verification against the printer
+    /// Connect / disconnect, port settings, verification against the printer
     /// stand-in (stubs/printer-up.sh) on a pty port; the test process needs the pty shim (LD_PRELOAD).
     /// The stand-in is an ECR model, whose checksum mismatch the protocol reports as a communication
     /// failure (IDS_PrinterCommError).

@@ -12,7 +12,7 @@ using Xunit;
 namespace Telviro.Ej.EjViewer2.Tests
 {
     /// <summary>
-    /// J7 search, J8 cancel the search, and the rules they rest on: the search ranges and the
+    /// Search, cancel the search, and the rules they rest on: the search ranges and the
     /// input rules of the numeric boxes.
     /// </summary>
     public class CSearchTests
@@ -93,19 +93,19 @@ namespace Telviro.Ej.EjViewer2.Tests
         #endregion
 
         [Fact]
-        public void J7_J8_SearchShowsTheHitsAndCancelRestoresTheView()
+        public void SearchShowsTheHitsAndCancelRestoresTheView()
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {
                 CMainWnd oWnd = oSession.p_oMainWnd;
                 CLoadAndBrowseTests.Select(oSession, CLoadAndBrowseTests.Day(oSession, 1));
 
-                // J7: the article name is found anywhere in the name, whatever its case.
+                // The article name is found anywhere in the name, whatever its case.
                 Assert.Equal(new[] { 3, 8, 9, 14 }, Search(oSession, "name=MLEKO"));
                 Assert.True(oSession.Ui(() => CViewerSession.Field<SplitContainer>(oWnd, "m_scData").Panel1Collapsed));
                 CViewerSession.WaitUntil(() => CLoadAndBrowseTests.Preview(oSession).Contains("Mleko"));
 
-                // J8: the tree and the day's printouts come back.
+                // Cancel: the tree and the day's printouts come back.
                 oSession.Click(oWnd, "m_btnSearchCancel");
                 CViewTests.AssertGrid(oSession, "6", "7", "8", "9", "10", "11");
                 Assert.False(oSession.Ui(() => CViewerSession.Field<Panel>(oWnd, "m_pnlSearchResults").Visible));
@@ -124,7 +124,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         [InlineData("vat=E", new[] { 10 })]
         [InlineData("total=20-30;vat=B", new[] { 3, 13 })]
         [InlineData("name=kawa*250", new[] { 4, 10, 14 })]
-        public void J7_EachCriterionFindsItsPrintouts(string i_sCriteria, int[] i_narrIds)
+        public void EachCriterionFindsItsPrintouts(string i_sCriteria, int[] i_narrIds)
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {
@@ -135,7 +135,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         [Theory]
         [InlineData("name=Mleko 2% 1l", new[] { 3, 8, 9, 14 })]
         [InlineData("vat=E", new[] { 10 })]
-        public void J7_OldFormatSearchesByEncodedNameAndVatRate(string i_sCriteria, int[] i_narrIds)
+        public void OldFormatSearchesByEncodedNameAndVatRate(string i_sCriteria, int[] i_narrIds)
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make("--format old"), 1))
             {
@@ -151,7 +151,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         [InlineData("total=.", "IDS_TotalsRangeInvalidData")]
         [InlineData("id=999", "IDS_SearchForm_NoResultsFound")]
         [InlineData("name=chleb;vat=E", "IDS_SearchForm_NoResultsFound")]
-        public void J7_InvalidOrEmptySearchShowsItsMessageAndKeepsTheDialog(string i_sCriteria, string i_sMessage)
+        public void InvalidOrEmptySearchShowsItsMessageAndKeepsTheDialog(string i_sCriteria, string i_sMessage)
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {

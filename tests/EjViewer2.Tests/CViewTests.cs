@@ -16,7 +16,7 @@ using Xunit;
 namespace Telviro.Ej.EjViewer2.Tests
 {
     /// <summary>
-    /// J5 filter by printout type, J6 sort, J10 statistics, J11 history, J12 medium info.
+    /// Filter by printout type, sort, statistics, history, medium info.
     /// </summary>
     public class CViewTests
     {
@@ -118,7 +118,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         #endregion
 
         [Fact]
-        public void J5_TheTypeFilterLimitsTheGridToTheChosenTypes()
+        public void TheTypeFilterLimitsTheGridToTheChosenTypes()
         {
             try
             {
@@ -152,7 +152,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         [Fact]
-        public void J5_EveryTypeOffEmptiesTheGrid()
+        public void EveryTypeOffEmptiesTheGrid()
         {
             try
             {
@@ -172,7 +172,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         [Fact]
-        public void J6_AColumnClickSortsThePrintoutsAndThePreviewFollows()
+        public void AColumnClickSortsThePrintoutsAndThePreviewFollows()
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {
@@ -194,7 +194,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         [Fact]
-        public void J10_StatisticsCountThePrintoutsOfTheViewByType()
+        public void StatisticsCountThePrintoutsOfTheViewByType()
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {
@@ -218,7 +218,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         [Theory]
         [InlineData("", null)]
         [InlineData("--format old", 1)]
-        public void J11_HistoryListsTheDayClosures(string i_sFormat, int? i_nVersion)
+        public void HistoryListsTheDayClosures(string i_sFormat, int? i_nVersion)
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make(i_sFormat), i_nVersion))
             {
@@ -237,7 +237,7 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         [Fact]
-        public void J12_MediumInfoShowsTheMetryka()
+        public void MediumInfoShowsTheMetryka()
         {
             using (CViewerSession oSession = new CViewerSession(CMedium.Make()))
             {
@@ -246,7 +246,7 @@ namespace Telviro.Ej.EjViewer2.Tests
                     string sText = oSession.Ui(() => CViewerSession.Field<RichTextBox>(oDialog.m_oForm, "m_txtCdInfo").Text);
                     Assert.Contains("etykieta: EK20240306-0001", sText);
                     Assert.Contains("model: DELTA MAX E", sText);
-                    // J19: Escape closes a dialog.
+                    // Escape closes a dialog.
                     oSession.PressKey(oDialog.m_oForm, Keys.Escape);
                     WaitClosed(oSession, oDialog.m_oForm);
                 }
