@@ -6,6 +6,7 @@ using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 using Telviro.Ej.EjViewer2.Controls;
+using Telviro.Ej.EjViewer2.Defs_EjViewer;
 using Telviro.Ej.EjViewer2.Forms;
 using Telviro.Interfaces.Common.Components.Messages;
 
@@ -111,6 +112,17 @@ namespace Telviro.Ej.EjViewer2.Tests
             return Result(i_oSession, i_oSession.p_oMainWnd);
         }
 
+        /// <summary>
+        /// A framed-protocol printer at the cable's other end: it accepts detection (ESC 254) and
+        /// then answers nothing. It ends with the cable.
+        /// </summary>
+        private static void AcceptDetectionThenFallSilent(string i_sCableEnd)
+        {
+            ProcessStartInfo oInfo = new ProcessStartInfo("bash", "-c \"exec 3<>'" + i_sCableEnd + "'; head -c 2 <&3 >/dev/null; printf '\\006\\200\\000\\000' >&3; cat <&3 >/dev/null\"") { UseShellExecute = false };
+            oInfo.EnvironmentVariables.Remove("LD_PRELOAD");
+            Process.Start(oInfo);
+        }
+
         public void Dispose()
         {
             PrinterUp("stop");
@@ -145,9 +157,10 @@ namespace Telviro.Ej.EjViewer2.Tests
         }
 
         [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void ConnectToABusyPortOrToNoPrinterShowsItsMessage(bool i_bBusy)
+        [InlineData(true, false)]
+        [InlineData(false, false)]
+        [InlineData(false, true)]
+        public void ConnectToABusyPortOrToNoPrinterShowsItsMessage(bool i_bBusy, bool i_bSilentPrinter)
         {
             if (!i_bBusy)
             {
@@ -155,14 +168,20 @@ namespace Telviro.Ej.EjViewer2.Tests
                 oInfo.EnvironmentVariables.Remove("LD_PRELOAD");
                 m_oCable = Process.Start(oInfo);
                 CViewerSession.WaitUntil(() => File.Exists(sm_sPort) && File.Exists(sm_sRun + "-cable"));
+                if (i_bSilentPrinter)
+                    AcceptDetectionThenFallSilent(sm_sRun + "-cable");
             }
             using (CViewerSession oSession = i_bBusy ? Start("", false) : Open("", false))
             using (SerialPort oOtherUser = new SerialPort(sm_sPort))
             {
                 if (i_bBusy)
                     oOtherUser.Open();
+                Stopwatch oWatch = Stopwatch.StartNew();
                 Connect(oSession);
                 Assert.Equal(i_bBusy ? CViewerSession.Text("IDS_SerialPortBusy", sm_sPort) : CViewerSession.Text("IDS_NoPrinterConnection"), Result(oSession, oSession.p_oMainWnd));
+                // An answer that never comes is given up after the port's read timeout, well within
+                // the execution timeout.
+                Assert.True(oWatch.ElapsedMilliseconds < CDefs_EjViewer.def_nExecutionTimeout, oWatch.ElapsedMilliseconds + " ms");
                 Assert.Equal("Podłącz", ButtonText(oSession));
                 Assert.Equal("", oSession.Ui(() => Printer(oSession).p_sPrinterModel));
             }

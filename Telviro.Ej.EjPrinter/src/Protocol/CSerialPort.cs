@@ -247,12 +247,18 @@ namespace Telviro.Ej.EjPrinter.Protocol
         {
             try
             {
-                // Wait for response processing
+                // Wait for response processing, at most the port's read timeout
+                int nWaitedMs = 0;
                 do
                 {
                     Thread.Sleep(100);
+                    nWaitedMs += 100;
                 }
-                while (!m_bIsResponseCompleted);
+                while (!m_bIsResponseCompleted && nWaitedMs < m_oSerialPort.ReadTimeout);
+
+                // No answer in time: callers treat a missing response as a timeout.
+                if (!m_bIsResponseCompleted)
+                    return null;
 
                 // When the event completed without a parse, this is null or throws, and the catch
                 // turns it into CProtocolException.
