@@ -977,7 +977,8 @@ namespace Telviro.Ej.EjViewer2 {
                 }
             } while (bRepeatRequest);
 
-            return null;
+            // The user declined to retry: the request failed.
+            return new CMessage_Error_Common("IDS_PrinterRequestFailed");
         }
 
 
@@ -1004,7 +1005,8 @@ namespace Telviro.Ej.EjViewer2 {
                 }
             } while (bRepeatRequest);
 
-            return null;
+            // The user declined to retry: the request failed.
+            return new CMessage_Error_Common("IDS_PrinterRequestFailed");
         }
 
 
